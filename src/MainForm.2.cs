@@ -656,7 +656,7 @@ namespace PAterm
         {
             bool bError = false;
             string dName = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            dName += @"\MachineInfo.txt";
+            dName = Path.Combine(dName, "MachineInfo.txt");
 
             try
             {
@@ -733,7 +733,7 @@ namespace PAterm
             string[] row;
 
             string dName = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            dName += @"\DefaultCommonPmt.txt";
+            dName = Path.Combine(dName, "DefaultCommonPmt.txt");
 
             try
             {

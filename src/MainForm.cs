@@ -165,7 +165,7 @@ namespace PAterm
         public Boolean ReadMachineInfoFile()
         {
             String fname = System.IO.Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
-            fname += "\\MachineInfo.txt";
+            fname = Path.Combine(fname, "MachineInfo.txt");
 
             Boolean bErr = false;
 

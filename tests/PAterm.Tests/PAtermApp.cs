@@ -1,0 +1,198 @@
+// Test harness: starts PA Term as Program.Main does, on a UI thread of its own, with the actuator
+// stand-in of stubs/ on a pseudo-terminal (socat), and lets a test press the forms' controls,
+// answer their modal dialogs and read what they show.
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PAterm.Tests
+{
+    public sealed class PAtermApp : IDisposable
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+        static int nextPort = 40 + Process.GetCurrentProcess().Id % 50;
+
+        public readonly string Port;
+        public readonly string InputsFile;
+        public readonly string Root;
+        public MainForm Main;
+        public SioForm Sio;
+        readonly Process socat;
+        readonly Thread ui;
+
+        public PAtermApp(bool connect = true)
+        {
+            string bin = Path.GetDirectoryName(new Uri(typeof(PAtermApp).Assembly.CodeBase).LocalPath);
+            Root = bin;
+            while (!File.Exists(Path.Combine(Root, "PAterm.sln")))
+            {
+                Root = Path.GetDirectoryName(Root);
+            }
+            Port = "/dev/ttyUSB" + Interlocked.Increment(ref nextPort);
+            InputsFile = Path.GetTempFileName();
+            string config = Path.GetFileName(Path.GetDirectoryName(bin));
+            string actuator = Path.Combine(Root, "stubs", "Actuator", "bin", config, "net48", "Actuator.exe");
+            string pmt = Path.Combine(Root, "src", "DefaultCommonPmt.txt");
+            socat = Process.Start(new ProcessStartInfo("socat",
+                "PTY,link=" + Port + ",raw,echo=0 \"EXEC:mono " + actuator + " " + pmt + " " + InputsFile + "\"")
+            { UseShellExecute = false });
+            Until(() => File.Exists(Port), 10000);
+
+            ui = new Thread(() => typeof(MainForm).Assembly.GetType("PAterm.Program")
+                .GetMethod("Main", Any).Invoke(null, null));
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Until(() => (Sio = Application.OpenForms.OfType<SioForm>().FirstOrDefault()) != null && Sio.IsHandleCreated, 20000);
+            Main = (MainForm)typeof(SioForm).GetField("mainForm", Any).GetValue(null);
+            Thread.Sleep(300);
+            if (connect)
+            {
+                string msg = Connect("ConnectBtn");
+                Assert.StartsWith("接続OK", msg);
+                Do(() => Ctl<Button>(Sio, "GoMainBtn").PerformClick());
+                Until(() => Do(() => Get<bool>(Main, "bInitializationEnd")), 10000);
+                Until(() => Do(() => Ctl<ToolStripStatusLabel>(Main, "InfoTSSL").Text == "通信中"), 10000);
+            }
+        }
+
+        // Presses a connect button of SioForm (ConnectBtn for the chosen port, AutoConnectBtn for all) and returns its message.
+        public string Connect(string button)
+        {
+            Post(() =>
+            {
+                Ctl<ComboBox>(Sio, "PortNameCB").Text = Port;
+                Ctl<Button>(Sio, button).PerformClick();
+            });
+            TextBox msg = Ctl<TextBox>(Sio, "MsgText");
+            string before = Do(() => msg.Text);
+            Until(() => Do(() => Ctl<Button>(Sio, "CloseBtn").Enabled && msg.Text != before && !msg.Text.Contains("確認")), 60000);
+            return Do(() => msg.Text);
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+        }
+
+        public static T Ctl<T>(object owner, string name)
+        {
+            return Get<T>(owner, name);
+        }
+
+        public T Ctl<T>(string name)
+        {
+            return Get<T>(Main, name);
+        }
+
+        public string Text(string name)
+        {
+            return Do(() => { object c = Ctl<object>(name); return (string)c.GetType().GetProperty("Text").GetValue(c); });
+        }
+
+        public void Do(Action action)
+        {
+            Main.Invoke(action);
+        }
+
+        public T Do<T>(Func<T> func)
+        {
+            return (T)Main.Invoke(func);
+        }
+
+        // Starts an action that may open a modal dialog, without waiting for it.
+        public void Post(Action action)
+        {
+            ((Control)Sio ?? Main).BeginInvoke(action);
+        }
+
+        public void Click(string button)
+        {
+            Do(() => Ctl<Button>(button).PerformClick());
+        }
+
+        // Calls a private handler of MainForm as the designer wires it.
+        public void Call(string handler, params object[] args)
+        {
+            Do(() => Main.GetType().GetMethod(handler, Any).Invoke(Main, args));
+        }
+
+        // Waits for the modal form of type T, returns it once shown.
+        public T Dialog<T>(int timeout = 15000) where T : Form
+        {
+            T form = null;
+            Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal)) != null, timeout);
+            Thread.Sleep(100);
+            return form;
+        }
+
+        // Answers the next YesNoForm (ShowInfoMsg / ShowYesNoMsg) and returns its message.
+        public string Answer(DialogResult result = DialogResult.OK, int timeout = 15000)
+        {
+            YesNoForm form = Dialog<YesNoForm>(timeout);
+            string text = (string)form.Invoke((Func<string>)(() => string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text))));
+            form.Invoke((Action)(() => form.DialogResult = result));
+            Until(() => !form.Visible, 5000);
+            return text;
+        }
+
+        // Answers the next open/save file dialog with a path.
+        public void AnswerFile(string path)
+        {
+            Form form = null;
+            Until(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm")) != null, 15000);
+            object dialog = Get<object>(form, "owner");
+            form.Invoke((Action)(() =>
+            {
+                Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                Get<Button>(dialog, "openSaveButton").PerformClick();
+            }));
+        }
+
+        public void SetInputs(int bits)
+        {
+            File.WriteAllText(InputsFile, bits.ToString("X2"));
+        }
+
+        public static void Until(Func<bool> condition, int timeout)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (watch.ElapsedMilliseconds > timeout)
+                {
+                    throw new TimeoutException("condition not met in " + timeout + " ms");
+                }
+                Thread.Sleep(50);
+            }
+        }
+
+        public void Dispose()
+        {
+            try
+            {
+                if (Main != null && Main.IsHandleCreated && !Main.IsDisposed)
+                {
+                    Post(() => Main.GetType().GetMethod("FileMenuExit_Click", Any).Invoke(Main, new object[] { null, EventArgs.Empty }));
+                    Answer(DialogResult.Yes, 5000);
+                }
+            }
+            catch (Exception)
+            {
+            }
+            ui.Join(10000);
+            if (!socat.HasExited)
+            {
+                socat.Kill();
+            }
+            socat.WaitForExit(5000);
+            File.Delete(InputsFile);
+        }
+    }
+}

@@ -73,11 +73,11 @@ namespace PAterm
             SIO.DiscardOutBuffer();
             for (i = 0; i < PTB.Length; i++)
             {
-                IData = (int)(PK * double.Parse(PTB[i].Text));
+                IData = (int)Math.Round(PK * double.Parse(PTB[i].Text));
                 WriteCommand = "P" + (i + 1).ToString() + "=" + IData.ToString() + "\r";
                 SIO.WriteString(WriteCommand);
 
-                IData = (int)(SK * double.Parse(STB[i].Text));
+                IData = (int)Math.Round(SK * double.Parse(STB[i].Text));
                 WriteCommand = "S" + (i + 1).ToString() + "=" + IData.ToString() + "\r";
                 SIO.WriteString(WriteCommand);
 
@@ -127,7 +127,7 @@ namespace PAterm
             bDisableRxThread = true;
             Thread.Sleep(200);
             SIO.DiscardOutBuffer();
-                endString = "P" + boxNo.ToString() + "=" + ((int)(dat * PK)).ToString() + "\r$.1\r";
+                endString = "P" + boxNo.ToString() + "=" + ((int)Math.Round(dat * PK)).ToString() + "\r$.1\r";
             SIO.WriteString(endString);
             bDisableRxThread = false;
         }

@@ -768,7 +768,7 @@ namespace PAterm
                 System.Threading.Thread.Sleep(200);
                 SIO.DiscardOutBuffer();
                 double position = double.Parse(ptb[pointNo-1].Text);
-                str = "P" + pointNo.ToString() + "=" + ((int)(position * PK)).ToString() + "\r$.1\r";
+                str = "P" + pointNo.ToString() + "=" + ((int)Math.Round(position * PK)).ToString() + "\r$.1\r";
                 SIO.WriteString(str); //P1.1保存
                 bDisableRxThread = false;
             }

@@ -321,7 +321,7 @@ namespace PAterm.Stubs
                 {
                     if (moving)
                     {
-                        double step = speed * (now - last);
+                        double step = speed * 10 * (now - last);     // speed counts are mm/s x 50, position counts mm x 500
                         if (Math.Abs(target - pos) > step)
                         {
                             pos += Math.Sign(target - pos) * step;

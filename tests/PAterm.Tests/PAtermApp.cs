@@ -17,7 +17,13 @@ namespace PAterm.Tests
     public sealed class PAtermApp : IDisposable
     {
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        static int nextPort = 40 + Process.GetCurrentProcess().Id % 50;
+        static int nextPort = Process.GetCurrentProcess().Id % 10000 * 10;
+
+        static PAtermApp()
+        {
+            // Mono's X input method has crashed the test process in XCreateIC; PA Term needs no input method.
+            Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+        }
 
         public readonly string Port;
         public readonly string InputsFile;
@@ -27,7 +33,8 @@ namespace PAterm.Tests
         readonly Process socat;
         readonly Thread ui;
 
-        public PAtermApp(bool connect = true)
+        // connect: connect through SioForm's 接続 and go to the main window; actuator: false puts a silent device on the port.
+        public PAtermApp(bool connect = true, bool actuator = true)
         {
             string bin = Path.GetDirectoryName(new Uri(typeof(PAtermApp).Assembly.CodeBase).LocalPath);
             Root = bin;
@@ -38,16 +45,16 @@ namespace PAterm.Tests
             Port = "/dev/ttyUSB" + Interlocked.Increment(ref nextPort);
             InputsFile = Path.GetTempFileName();
             string config = Path.GetFileName(Path.GetDirectoryName(bin));
-            string actuator = Path.Combine(Root, "stubs", "Actuator", "bin", config, "net48", "Actuator.exe");
-            string pmt = Path.Combine(Root, "src", "DefaultCommonPmt.txt");
-            socat = Process.Start(new ProcessStartInfo("socat",
-                "PTY,link=" + Port + ",raw,echo=0 \"EXEC:mono " + actuator + " " + pmt + " " + InputsFile + "\"")
+            string device = actuator ? "mono " + Path.Combine(Root, "stubs", "Actuator", "bin", config, "net48", "Actuator.exe")
+                + " " + Path.Combine(Root, "src", "DefaultCommonPmt.txt") + " " + InputsFile : "sleep 600";
+            socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + Port + ",raw,echo=0 \"EXEC:" + device + "\"")
             { UseShellExecute = false });
             Until(() => File.Exists(Port), 10000);
 
             ui = new Thread(() => typeof(MainForm).Assembly.GetType("PAterm.Program")
                 .GetMethod("Main", Any).Invoke(null, null));
             ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
             ui.Start();
             Until(() => (Sio = Application.OpenForms.OfType<SioForm>().FirstOrDefault()) != null && Sio.IsHandleCreated, 20000);
             Main = (MainForm)typeof(SioForm).GetField("mainForm", Any).GetValue(null);
@@ -76,9 +83,15 @@ namespace PAterm.Tests
             return Do(() => msg.Text);
         }
 
+        // A field of the object's class or of a base class (Mono keeps FileDialog's controls in the base class).
         public static T Get<T>(object owner, string name)
         {
-            return (T)owner.GetType().GetField(name, Any).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(name, Any) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(name, Any).GetValue(owner);
         }
 
         public static T Ctl<T>(object owner, string name)
@@ -98,18 +111,18 @@ namespace PAterm.Tests
 
         public void Do(Action action)
         {
-            Main.Invoke(action);
+            (Main.IsHandleCreated ? Main : (Control)Sio).Invoke(action);
         }
 
         public T Do<T>(Func<T> func)
         {
-            return (T)Main.Invoke(func);
+            return (T)(Main.IsHandleCreated ? Main : (Control)Sio).Invoke(func);
         }
 
         // Starts an action that may open a modal dialog, without waiting for it.
         public void Post(Action action)
         {
-            ((Control)Sio ?? Main).BeginInvoke(action);
+            (Main.IsHandleCreated ? Main : (Control)Sio).BeginInvoke(action);
         }
 
         public void Click(string button)
@@ -132,18 +145,20 @@ namespace PAterm.Tests
             return form;
         }
 
-        // Answers the next YesNoForm (ShowInfoMsg / ShowYesNoMsg) and returns its message.
+        // Answers the next YesNoForm (ShowInfoMsg / ShowYesNoMsg) and returns its message; it returns as well
+        // when the form at once shows the next message.
         public string Answer(DialogResult result = DialogResult.OK, int timeout = 15000)
         {
             YesNoForm form = Dialog<YesNoForm>(timeout);
-            string text = (string)form.Invoke((Func<string>)(() => string.Join(" ", form.Controls.OfType<Label>().Select(l => l.Text))));
-            form.Invoke((Action)(() => form.DialogResult = result));
-            Until(() => !form.Visible, 5000);
+            Label label = Get<Label>(form, "MsgLB");
+            string text = Do(() => label.Text);
+            Do(() => form.DialogResult = result);
+            Until(() => Do(() => !form.Visible || label.Text != text), 10000);
             return text;
         }
 
         // Answers the next open/save file dialog with a path.
-        public void AnswerFile(string path)
+        public static void AnswerFile(string path)
         {
             Form form = null;
             Until(() => (form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm")) != null, 15000);
@@ -153,6 +168,20 @@ namespace PAterm.Tests
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 Get<Button>(dialog, "openSaveButton").PerformClick();
             }));
+        }
+
+        // Sends a command to the actuator through PA Term's own port, with its receiving thread held, and returns the answer.
+        public string Ask(string command)
+        {
+            Main.bDisableRxThread = true;
+            Thread.Sleep(200);
+            string answer = "";
+            Main.SIO.DiscardInBuffer();
+            Main.SIO.WriteString(command + "\r");
+            Thread.Sleep(200);
+            Main.SIO.ReadAllRxMsg(ref answer);
+            Main.bDisableRxThread = false;
+            return answer;
         }
 
         public void SetInputs(int bits)
@@ -187,6 +216,10 @@ namespace PAterm.Tests
             {
             }
             ui.Join(10000);
+            if (Main != null)
+            {
+                Main.GetType().GetField("bRxThreadEnding", Any).SetValue(Main, true);
+            }
             if (!socat.HasExited)
             {
                 socat.Kill();

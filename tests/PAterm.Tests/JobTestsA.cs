@@ -36,21 +36,6 @@ namespace PAterm.Tests
             return app.Text(box);
         }
 
-        // 内部指令, optionally the program band, サーボON, 原点復帰: the moving panels become usable.
-        static void TakeControl(PAtermApp app, bool programBand = false)
-        {
-            app.Do(() =>
-            {
-                app.Ctl<CheckBox>("InternalCB").Checked = true;
-                app.Ctl<CheckBox>("FullFormOnBox").Checked = programBand;
-            });
-            Wait(() => Enabled(app, "EnableBtn"));
-            app.Click("EnableBtn");
-            Wait(() => Lamp(app, "ServoOnPB") == Color.Lime && Enabled(app, "OriginBtn"));
-            app.Click("OriginBtn");
-            Wait(() => app.Text("OriDoneLB") == "原点検出済" && Enabled(app, "PostionPL"));
-        }
-
         [Fact]
         public void Job01_ConnectLoadsTheActuator()
         {
@@ -87,7 +72,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app);
+                app.TakeControl(false);
                 var shown = new HashSet<string>();     // "position speed" as the labels showed them while moving
                 app.Click("MoveP7Btn");
                 Wait(() =>
@@ -162,7 +147,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app, programBand: true);
+                app.TakeControl();
                 Mouse(app, "FwdBtn_MouseDown");                 // ジョグ (the default) while held
                 Wait(() => double.Parse(app.Text("PxLabel")) > 12);
                 Mouse(app, "FwdBtn_MouseUp");
@@ -193,7 +178,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app, programBand: true);
+                app.TakeControl();
                 Assert.Equal("12.346", Type(app, "P3TextBox", "12.3456"));
                 Assert.Contains("P3.1=6173\r", app.Ask("P3"));
 

@@ -14,18 +14,6 @@ namespace PAterm.Tests
 {
     public class JobTestsB
     {
-        // Shows the program band and takes control (内部指令); with servo: サーボON and 原点復帰 too.
-        static void TakeControl(PAtermApp app, bool servo = true)
-        {
-            app.Do(() => app.Ctl<CheckBox>("FullFormOnBox").Checked = app.Ctl<CheckBox>("InternalCB").Checked = true);
-            if (!servo) return;
-            PAtermApp.Until(() => app.Do(() => app.Ctl<Button>("EnableBtn").Enabled), 10000);
-            app.Click("EnableBtn");
-            PAtermApp.Until(() => app.Do(() => app.Ctl<Button>("OriginBtn").Enabled && app.Ctl<PictureBox>("ServoOnPB").BackColor == Color.Lime), 10000);
-            app.Click("OriginBtn");
-            PAtermApp.Until(() => app.Text("OriDoneLB") == "原点検出済" && app.Do(() => app.Ctl<Panel>("PostionPL").Enabled), 10000);
-        }
-
         // Clicks cell BKn and chooses in BankSetForm: radio (PositionBtn, TimerBtn, InputBtn), combo box, item.
         static void SetCell(PAtermApp app, int n, string radio, string box, string item)
         {
@@ -90,7 +78,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app);
+                app.TakeControl();
                 SetCell(app, 1, "PositionBtn", "PositionBox", "P2");
                 SetCell(app, 2, "TimerBtn", "TimerBox", "T1");
                 SetCell(app, 3, "PositionBtn", "PositionBox", "P1");
@@ -120,7 +108,7 @@ namespace PAterm.Tests
             string file = Path.Combine(Path.GetTempPath(), "paterm-b-" + Guid.NewGuid().ToString("N") + ".csv");
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app, servo: false);
+                app.TakeControl(servo: false);
                 SetCell(app, 1, "PositionBtn", "PositionBox", "P3");
                 SetCell(app, 2, "TimerBtn", "TimerBox", "T2");
 
@@ -147,7 +135,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app, servo: false);
+                app.TakeControl(servo: false);
                 Assert.Equal("100", app.Text("T1Box"));
                 SetT1(app, 250);
                 PAtermApp.Until(() => app.Text("T1Box") == "250", 10000);
@@ -160,7 +148,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app, servo: false);
+                app.TakeControl(servo: false);
                 Assert.Equal(new[] { 1m, 0m, 3m }, SetParams(app, 1, 0));
                 string k = app.Ask("?90");
                 Assert.Contains("K27.1=000001\r", k);
@@ -178,7 +166,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app, servo: false);
+                app.TakeControl(servo: false);
                 SetT1(app, 300);
                 SetCell(app, 1, "PositionBtn", "PositionBox", "P4");
                 Assert.Contains("T1.1=300\r", app.Ask("?T"));
@@ -275,7 +263,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app);
+                app.TakeControl();
                 Assert.Contains("K31.1=000000\r", app.Ask("?90"));
                 SetCell(app, 1, "PositionBtn", "PositionBox", "P2");
                 SetCell(app, 2, "TimerBtn", "TimerBox", "T1");
@@ -302,7 +290,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp())
             {
-                TakeControl(app);
+                app.TakeControl();
                 SetParams(app, 1, 3);   // IN1: 汎用入力
                 SetCell(app, 1, "InputBtn", "InputBox", "IN1");
                 SetCell(app, 2, "PositionBtn", "PositionBox", "P2");

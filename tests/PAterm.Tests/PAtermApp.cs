@@ -3,6 +3,7 @@
 // answer their modal dialogs and read what they show.
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -168,6 +169,22 @@ namespace PAterm.Tests
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
                 Get<Button>(dialog, "openSaveButton").PerformClick();
             }));
+        }
+
+        // 内部指令 (with the program band if asked), then サーボON and 原点復帰: the moving panels become usable.
+        public void TakeControl(bool programBand = true, bool servo = true)
+        {
+            Do(() =>
+            {
+                Ctl<CheckBox>("InternalCB").Checked = true;
+                Ctl<CheckBox>("FullFormOnBox").Checked = programBand;
+            });
+            if (!servo) return;
+            Until(() => Do(() => Ctl<Button>("EnableBtn").Enabled), 10000);
+            Click("EnableBtn");
+            Until(() => Do(() => Ctl<Button>("OriginBtn").Enabled && Ctl<PictureBox>("ServoOnPB").BackColor == Color.Lime), 10000);
+            Click("OriginBtn");
+            Until(() => Text("OriDoneLB") == "原点検出済" && Do(() => Ctl<Panel>("PostionPL").Enabled), 10000);
         }
 
         // Sends a command to the actuator through PA Term's own port, with its receiving thread held, and returns the answer.

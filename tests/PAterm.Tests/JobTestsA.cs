@@ -42,7 +42,7 @@ namespace PAterm.Tests
             using (PAtermApp app = new PAtermApp())
             {
                 string setting = app.Port + ", 38400-8-N-1";
-                Assert.Equal("接続OK： " + setting, app.Do(() => PAtermApp.Ctl<TextBox>(app.Sio, "MsgText").Text));
+                Assert.Equal("接続OK： " + setting, app.Do(() => PAtermApp.Get<TextBox>(app.Sio, "MsgText").Text));
                 Assert.Equal(setting, app.Do(() => app.Main.sioInfoTSSL.Text));
                 Assert.Equal("SLD-100", app.Do(() => app.Main.MInfoForm.TypeLB.Text));
                 Assert.Equal("100", app.Do(() => app.Main.MInfoForm.MaxStrokeLB.Text));
@@ -61,7 +61,7 @@ namespace PAterm.Tests
             using (PAtermApp app = new PAtermApp(connect: false))
             {
                 Assert.Matches("^接続OK： /dev/tty.*, 38400-8-N-1$", app.Connect("AutoConnectBtn"));
-                app.Do(() => PAtermApp.Ctl<Button>(app.Sio, "GoMainBtn").PerformClick());
+                app.Do(() => PAtermApp.Get<Button>(app.Sio, "GoMainBtn").PerformClick());
                 Wait(() => app.Text("InfoTSSL") == "通信中");
                 Assert.Equal("SLD-100", app.Do(() => app.Main.MInfoForm.TypeLB.Text));
             }
@@ -249,7 +249,7 @@ namespace PAterm.Tests
                 string shown = (string)form.Invoke((Func<string>)(() => string.Join(" ",
                     form.TypeLB.Text, form.MaxStrokeLB.Text, form.MaxSpdLB.Text, form.MaxAccLB.Text)));
                 Assert.Equal("SLD-100 100 200 2000", shown);
-                form.Invoke((Action)(() => PAtermApp.Ctl<Button>(form, "CloseBtn").PerformClick()));
+                form.Invoke((Action)(() => PAtermApp.Get<Button>(form, "CloseBtn").PerformClick()));
                 PAtermApp.Until(() => !form.Visible, 5000);
             }
         }
@@ -262,8 +262,8 @@ namespace PAterm.Tests
                 Menu(app, "HelpMenuVersion");
                 VersionForm form = app.Dialog<VersionForm>();
                 Assert.Equal("PA Term Version 1.0.0.0", (string)form.Invoke((Func<string>)(() =>
-                    PAtermApp.Ctl<Label>(form, "ProductLB").Text + " " + PAtermApp.Ctl<Label>(form, "VersionLB").Text)));
-                form.Invoke((Action)(() => PAtermApp.Ctl<Button>(form, "OkBtn").PerformClick()));
+                    PAtermApp.Get<Label>(form, "ProductLB").Text + " " + PAtermApp.Get<Label>(form, "VersionLB").Text)));
+                form.Invoke((Action)(() => PAtermApp.Get<Button>(form, "OkBtn").PerformClick()));
                 PAtermApp.Until(() => !form.Visible, 5000);
 
                 Menu(app, "HelpMenuHelp");

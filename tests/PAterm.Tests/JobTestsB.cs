@@ -365,7 +365,7 @@ namespace PAterm.Tests
         {
             using (PAtermApp app = new PAtermApp(connect: false))
             {
-                app.Post(() => PAtermApp.Ctl<Button>(app.Sio, "CloseBtn").PerformClick());
+                app.Post(() => PAtermApp.Get<Button>(app.Sio, "CloseBtn").PerformClick());
                 Assert.Equal("PA Termを終了しますか？", app.Answer(DialogResult.Yes));
                 Assert.True(PAtermApp.Get<Thread>(app, "ui").Join(15000));
             }

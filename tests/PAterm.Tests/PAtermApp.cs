@@ -64,9 +64,9 @@ namespace PAterm.Tests
             {
                 string msg = Connect("ConnectBtn");
                 Assert.StartsWith("接続OK", msg);
-                Do(() => Ctl<Button>(Sio, "GoMainBtn").PerformClick());
+                Do(() => Get<Button>(Sio, "GoMainBtn").PerformClick());
                 Until(() => Do(() => Get<bool>(Main, "bInitializationEnd")), 10000);
-                Until(() => Do(() => Ctl<ToolStripStatusLabel>(Main, "InfoTSSL").Text == "通信中"), 10000);
+                Until(() => Do(() => Get<ToolStripStatusLabel>(Main, "InfoTSSL").Text == "通信中"), 10000);
             }
         }
 
@@ -75,12 +75,12 @@ namespace PAterm.Tests
         {
             Post(() =>
             {
-                Ctl<ComboBox>(Sio, "PortNameCB").Text = Port;
-                Ctl<Button>(Sio, button).PerformClick();
+                Get<ComboBox>(Sio, "PortNameCB").Text = Port;
+                Get<Button>(Sio, button).PerformClick();
             });
-            TextBox msg = Ctl<TextBox>(Sio, "MsgText");
+            TextBox msg = Get<TextBox>(Sio, "MsgText");
             string before = Do(() => msg.Text);
-            Until(() => Do(() => Ctl<Button>(Sio, "CloseBtn").Enabled && msg.Text != before && !msg.Text.Contains("確認")), 60000);
+            Until(() => Do(() => Get<Button>(Sio, "CloseBtn").Enabled && msg.Text != before && !msg.Text.Contains("確認")), 60000);
             return Do(() => msg.Text);
         }
 
@@ -93,11 +93,6 @@ namespace PAterm.Tests
                 type = type.BaseType;
             }
             return (T)type.GetField(name, Any).GetValue(owner);
-        }
-
-        public static T Ctl<T>(object owner, string name)
-        {
-            return Get<T>(owner, name);
         }
 
         public T Ctl<T>(string name)

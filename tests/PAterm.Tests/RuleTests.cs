@@ -414,10 +414,10 @@ namespace PAterm.Tests
             {
                 string msg = app.Connect("ConnectBtn");
                 Assert.Equal("ポジショニングアクチュエータと接続\nできませんでした。", msg.Replace("\r", ""));
-                Assert.False(app.Do(() => PAtermApp.Ctl<Button>(app.Sio, "GoMainBtn").Enabled));
+                Assert.False(app.Do(() => PAtermApp.Get<Button>(app.Sio, "GoMainBtn").Enabled));
                 Assert.True(app.Sio.BeOpenError());
                 // 閉じる ends the program cleanly.
-                app.Post(() => PAtermApp.Ctl<Button>(app.Sio, "CloseBtn").PerformClick());
+                app.Post(() => PAtermApp.Get<Button>(app.Sio, "CloseBtn").PerformClick());
                 Assert.Equal("PA Termを終了しますか？", app.Answer(DialogResult.Yes));
                 PAtermApp.Until(() => app.Main.IsDisposed, 20000);
             }

@@ -1,6 +1,6 @@
 // Stand-in for the VALDANIX slider actuator (axis 1) that PA Term drives over RS-232.
 // It reads PA Term's commands from standard input and writes the actuator's answers to standard output;
-// socat joins it to a pseudo-terminal (stubs/run-paterm.sh). The protocol: /work/shared/actuator-protocol.md.
+// socat joins it to a pseudo-terminal (stubs/run-paterm.sh). The protocol is the one PA Term's own code speaks (SioForm, MainForm, ParamterForm).
 // Usage: mono Actuator.exe <DefaultCommonPmt.txt> <inputs-file>
 using System;
 using System.IO;

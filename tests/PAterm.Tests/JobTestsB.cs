@@ -1,4 +1,4 @@
-// One test per job 7-19 of /work/shared/jobs.md, through PA Term's own buttons, menus and dialogs.
+// One test per job 7-19 of PA Term (program, timers, parameters, reset, waveform, calculator, modes, exit), through its own buttons, menus and dialogs.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -195,19 +195,27 @@ namespace PAterm.Tests
             }
         }
 
-        // Mono's libgdiplus gives a new Bitmap the resolution 0, so GraphForm's scale (HorizontalResolution / 96) is 0
-        // here and the trace stays at the origin; the test takes what the form does under Mono: plot, stop, save.
+        // The trace is drawn into the picture's bitmap as on screen: position pixels above the zero axis once the actuator moved.
         [Fact]
-        public void Job13_WaveformPlotsStopsAndSaves()
+        public void Job13_WaveformTracesPlotsStopsAndSaves()
         {
             string file = Path.Combine(Path.GetTempPath(), "paterm-b-" + Guid.NewGuid().ToString("N") + ".jpg");
             using (PAtermApp app = new PAtermApp())
             {
+                app.TakeControl(false);
                 app.Call("ViewMenuWaves_Click", null, EventArgs.Empty);
                 GraphForm g = null;
                 PAtermApp.Until(() => (g = Application.OpenForms.OfType<GraphForm>().FirstOrDefault()) != null && app.Do(() => g.Visible), 10000);
                 System.Windows.Forms.Timer timer = PAtermApp.Get<System.Windows.Forms.Timer>(g, "Timer15ms");
                 Assert.True(app.Do(() => timer.Enabled && app.Main.bGraphOn));
+                app.Click("MoveP7Btn");
+                PAtermApp.Until(() => app.Text("PxLabel") == "60.000", 10000);
+                int y0 = PAtermApp.Get<int>(g, "Y0");
+                PAtermApp.Until(() => app.Do(() =>
+                {
+                    using (Bitmap b = new Bitmap(PAtermApp.Get<PictureBox>(g, "pictureBox").Image))
+                        return Enumerable.Range(0, y0 - 10).Any(y => Enumerable.Range(0, b.Width).Any(x => b.GetPixel(x, y).ToArgb() == Color.Red.ToArgb()));
+                }), 5000);
                 app.Do(() => g.StopBtn.PerformClick());
                 Assert.False(app.Do(() => timer.Enabled));
                 app.Do(() => g.PlotBtn.PerformClick());

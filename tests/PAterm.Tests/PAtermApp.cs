@@ -234,7 +234,7 @@ namespace PAterm.Tests
             }
             if (!socat.HasExited)
             {
-                socat.Kill();
+                Process.Start("kill", socat.Id.ToString()).WaitForExit();   // SIGTERM: socat removes its link and ends the device
             }
             socat.WaitForExit(5000);
             File.Delete(InputsFile);

@@ -311,7 +311,7 @@ namespace PAterm.Tests
                     pmt.K26P1UD.Value = 1; pmt.K26P2UD.Value = 0; pmt.K27P1UD.Value = 1; pmt.K27P2UD.Value = 3;
                     pmt.K33P1UD.Value = 0; pmt.K33P2UD.Value = 1; pmt.K33P3UD.Value = 1; pmt.K33P4UD.Value = 0;
                     pmt.O1UD.Value = 3; pmt.O2UD.Value = 1; pmt.O3UD.Value = 0; pmt.O4UD.Value = 2;
-                    pmt.OrgDirUD.Value = 0; pmt.LimitMinusUD.Value = -20;
+                    pmt.OrgDirUD.Value = 0; pmt.LimitMinusUD.Value = -20; pmt.PositionErrUD.Value = 10.2m;
                 });
                 var k = K();
                 Assert.Equal(new[] { "120001", "340031", "0110", "2013", "120", "-100" },
@@ -319,12 +319,12 @@ namespace PAterm.Tests
                 Assert.Equal(new[] { "ON1", "OFF1" }, app.Do(() => bank.OutputBox.Items.Cast<string>().ToArray()));
                 Assert.Equal(new[] { "IN1" }, app.Do(() => bank.InputBox.Items.Cast<string>().ToArray()));
 
-                save(() => pmt.LimitMinusUD.Value = 0);
-                Assert.Equal("-1", K()["K59.1"]);
+                save(() => pmt.LimitMinusUD.Value = 0);           // the reopened form keeps 10.20 mm for K56
+                Assert.Equal(new[] { "-1", "51" }, new[] { K()["K59.1"], K()["K56.1"] });
             }
             finally
             {
-                app.Ask("K26=000000\rK27=000000\rK33=1111\rK34=3333\rK45=011\rK59=0");
+                app.Ask("K26=000000\rK27=000000\rK33=1111\rK34=3333\rK45=011\rK56=50\rK59=0");
                 Quiet("LoadParameterK");
                 Run("SetOutputBoxItem");
                 Run("SetInputBoxItem");

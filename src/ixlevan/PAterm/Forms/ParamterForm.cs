@@ -646,7 +646,7 @@ namespace PAterm
             }
             try
             {
-                decimal positionErr = int.Parse(MK[56]) / 5;
+                decimal positionErr = int.Parse(MK[56]) / 5M;
                 if (positionErr < PositionErrUD.Minimum || positionErr > PositionErrUD.Maximum)
                 {
                     if (positionErr < PositionErrUD.Minimum)
@@ -661,7 +661,7 @@ namespace PAterm
                     this.mainForm.SIO.WriteString("K56=" + MK[56] + "\r");
                     Thread.Sleep(10);
                 }
-                PositionErrUD.Value = int.Parse(MK[56]) / 5;
+                PositionErrUD.Value = int.Parse(MK[56]) / 5M;
             }
             catch
             {

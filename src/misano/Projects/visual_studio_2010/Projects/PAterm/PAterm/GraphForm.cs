@@ -198,8 +198,8 @@ namespace PAterm
 		{
 			Rectangle clientRectangle = this.pictureBox.ClientRectangle;
 			Bitmap bitmap = new Bitmap(clientRectangle.Width, clientRectangle.Height);
-			this.HKDPI = (double)bitmap.HorizontalResolution / 96;
-			this.VKDPI = (double)bitmap.VerticalResolution / 96;
+			this.HKDPI = (double)this.pictureBox.CreateGraphics().DpiX / 96;
+			this.VKDPI = (double)this.pictureBox.CreateGraphics().DpiY / 96;
 			this.TM = 0;
 			this.X0 = 0;
 			this.Y0 = clientRectangle.Height * 6 / 13;
@@ -517,6 +517,7 @@ namespace PAterm
 			int height = clientRectangle.Height / 13;
 			clientRectangle.Y = clientRectangle.Bottom - height + 2;
 			this.gp.FillRectangle(solidBrush, clientRectangle);
+			this.gi.FillRectangle(solidBrush, clientRectangle);
 			int height1 = 10 + clientRectangle.Height * 12 / 13;
 			Point point = new Point(10, height1);
 			Point point1 = new Point(width + 10, height1);

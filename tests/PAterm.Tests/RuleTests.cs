@@ -320,7 +320,8 @@ namespace PAterm.Tests
                 Assert.Equal(new[] { "IN1" }, app.Do(() => bank.InputBox.Items.Cast<string>().ToArray()));
 
                 save(() => pmt.LimitMinusUD.Value = 0);           // the reopened form keeps 10.20 mm for K56
-                Assert.Equal(new[] { "-1", "51" }, new[] { K()["K59.1"], K()["K56.1"] });
+                k = K();
+                Assert.Equal(new[] { "-1", "51" }, new[] { k["K59.1"], k["K56.1"] });
             }
             finally
             {

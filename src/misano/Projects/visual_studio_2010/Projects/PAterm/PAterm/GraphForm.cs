@@ -198,8 +198,9 @@ namespace PAterm
 		{
 			Rectangle clientRectangle = this.pictureBox.ClientRectangle;
 			Bitmap bitmap = new Bitmap(clientRectangle.Width, clientRectangle.Height);
-			this.HKDPI = (double)this.pictureBox.CreateGraphics().DpiX / 96;
-			this.VKDPI = (double)this.pictureBox.CreateGraphics().DpiY / 96;
+			this.gp = this.pictureBox.CreateGraphics();
+			this.HKDPI = (double)this.gp.DpiX / 96;
+			this.VKDPI = (double)this.gp.DpiY / 96;
 			this.TM = 0;
 			this.X0 = 0;
 			this.Y0 = clientRectangle.Height * 6 / 13;
@@ -228,7 +229,6 @@ namespace PAterm
 				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 100);
 			}
 			this.pictureBox.Image = bitmap;
-			this.gp = this.pictureBox.CreateGraphics();
 			this.gi = Graphics.FromImage(this.pictureBox.Image);
 			this.ClearPictureBox();
 			this.lastTime = Environment.TickCount;

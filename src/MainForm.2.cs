@@ -107,7 +107,7 @@ namespace PAterm
                 string strTB = Strings.StrConv(PTB[boxNo - 1].Text, VbStrConv.Narrow);
                 PTB[boxNo - 1].Text = strTB;
                 dat = double.Parse(PTB[boxNo - 1].Text);
-                dat = (int)(((dat + 0.0005) / 0.002)) * 0.002;
+                dat = Math.Round(dat / 0.002) * 0.002;
                 PTB[boxNo - 1].Text = dat.ToString("0.000");
             }
             catch
@@ -670,6 +670,7 @@ namespace PAterm
 
                     int cnt = 0;
                     int sCount = 0;
+                    bool bFound = false;
                     while (!parser.EndOfData)
                     {
                         string[] row = parser.ReadFields();
@@ -708,10 +709,11 @@ namespace PAterm
                             {
                                 bError = true;
                             }
+                            bFound = true;
                             break;
                         }
                     }
-                    if (cnt == 0 || cnt > 100) bError = true;
+                    if (cnt == 0 || cnt > 100 || !bFound) bError = true;
                 }
             }
             catch

@@ -168,6 +168,7 @@ namespace PAterm
             fname = Path.Combine(fname, "MachineInfo.txt");
 
             Boolean bErr = false;
+            Boolean bFound = false;
 
             try
             {
@@ -204,11 +205,12 @@ namespace PAterm
                                 MInfoForm.MaxStrokeLB.Text = words[2];
                                 MInfoForm.MaxSpdLB.Text = words[3];
                                 MInfoForm.MaxAccLB.Text = words[4];
+                                bFound = true;
                                 break;
                             }
                         }
                     }
-                    if( (iCnt == 0) || (iCnt > 100))
+                    if( (iCnt == 0) || (iCnt > 100) || !bFound)
                         bErr = true;
                 }
             }

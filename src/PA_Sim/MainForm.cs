@@ -589,6 +589,7 @@ namespace PAterm
 
             MoveStopBtn.Enabled = false;
             BankStatus.Text = "実行中";
+            if(bkl[BankStepNo].Text == "")  BankStepNo = 0;
             while (bkl[BankStepNo].Text == "N/A")
             {
                 if(BankStepNo >= bkl.Length - 1)
@@ -603,8 +604,6 @@ namespace PAterm
                 }
                 BankStepNo++;
             }
-
-            if(bkl[BankStepNo].Text == "")  BankStepNo = 0;
 
             string ws = bkl[BankStepNo].Text;
             SIO.WriteString(CM.BankStopCmd); //一旦中止する

@@ -95,9 +95,12 @@ namespace PAterm.Tests
         [Fact]
         public void PositionBoxRoundsTo2MicronsWithinStrokeAndNarrowsFullWidth()
         {
-            Assert.Null(Leave("P3TextBox", "１２．３４５"));     // narrowed; the odd thousandth goes down to the 0.002 grid
+            Assert.Null(Leave("P3TextBox", "１２．３４５"));     // narrowed; rounded to the nearest 0.002, a tie to the even step
             Assert.Equal("12.344", app.Text("P3TextBox"));
             Assert.Equal("P3.1=6172", Reg("P3"));
+            Assert.Null(Leave("P3TextBox", "-12.3436"));         // a negative position rounds as a positive one does
+            Assert.Equal("-12.344", app.Text("P3TextBox"));
+            Assert.Equal("P3.1=-6172", Reg("P3"));
             Assert.Null(Leave("P3TextBox", "100.001"));          // rounded first, then checked: the stroke end is allowed
             Assert.Equal("100.000", app.Text("P3TextBox"));
             Assert.Equal("P3.1=50000", Reg("P3"));
@@ -216,6 +219,46 @@ namespace PAterm.Tests
             {
                 SetCells();
                 app.Do(() => { pmt.MK[27] = "000000"; pmt.MK[34] = "3333"; app.Main.SetInputBoxItem(); });
+            }
+        }
+
+        [Fact]
+        public void StepWrapsToTheStartPastALeadingNA()
+        {
+            Ready();
+            Func<string, bool> at = p => app.Do(() => Ctl<Label>("PxLabel").Text == Ctl<TextBox>(p + "TextBox").Text && Ctl<Panel>("PostionPL").Enabled);
+            Func<bool> done = () => at("P2") && app.Do(() => Ctl<Label>("BK2").BackColor == Color.Lime && Ctl<Label>("BankStatus").Text == "停止中");
+            try
+            {
+                SetCells("N/A", "P2", "P1");
+                app.Call("btnBankStep_Click", null, EventArgs.Empty);   // N/A skipped: P2 runs, cell 3 is next
+                PAtermApp.Until(done, 30000);
+                app.Call("MoveP1Btn_Click", null, EventArgs.Empty);
+                PAtermApp.Until(() => at("P1"), 30000);
+                SetCells("N/A", "P2");                                   // cell 3 deleted: the step goes back to the start
+                app.Call("btnBankStep_Click", null, EventArgs.Empty);
+                PAtermApp.Until(done, 30000);
+            }
+            finally { SetCells(); }
+        }
+
+        [Fact]
+        public void MachineInfoFileWithoutTheConnectedTypeFailsConnectAndReset()
+        {
+            string file = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "MachineInfo.txt");
+            byte[] shipped = System.IO.File.ReadAllBytes(file);
+            try
+            {
+                System.IO.File.WriteAllText(file, "VALDANIX-SliderPmt\r\n2,SLD-200,200,200,2000,500,1000,1500,2000,2500,3000,3500,1,30,0\r\n");
+                Assert.False((bool)Quiet("SetMachinePmt"));         // factory reset, for the connected SLD-100
+                Assert.True((bool)Quiet("CheckMachineID"));         // then as connect does, for type 1
+                Assert.False((bool)Run("ReadMachineInfoFile"));
+            }
+            finally
+            {
+                System.IO.File.WriteAllBytes(file, shipped);
+                Quiet("CheckMachineID");
+                Run("ReadMachineInfoFile");
             }
         }
 

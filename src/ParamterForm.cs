@@ -387,7 +387,7 @@ namespace PAterm
                 decimal maxSpeed = decimal.Parse(mainForm.MInfoForm.MaxSpdLB.Text);
                 TPOUD.Minimum = maxSpeed / 1000M;
                 TPOmin.Text = TPOUD.Minimum.ToString();
-                decimal tpo = decimal.Parse(MK[24]) / 500M;
+                decimal tpo = decimal.Parse(MK[24]) / (decimal)this.mainForm.PK;
                 if (tpo < TPOUD.Minimum || tpo > TPOUD.Maximum)
                 {
                     if (tpo < TPOUD.Minimum)
@@ -398,11 +398,11 @@ namespace PAterm
                     {
                         tpo = TPOUD.Maximum;
                     }
-                    MK[24] = ((int)(tpo * 500M)).ToString();
+                    MK[24] = ((int)(tpo * (decimal)this.mainForm.PK)).ToString();
                     this.mainForm.SIO.WriteString("K24=" + MK[24] + "\r");
                     Thread.Sleep(10);
                 }
-                TPOUD.Value = decimal.Parse(MK[24]) / 500M;
+                TPOUD.Value = decimal.Parse(MK[24]) / (decimal)this.mainForm.PK;
             }
             catch
             {
@@ -497,7 +497,7 @@ namespace PAterm
                     {
                         o4 = 3;
                     }
-                    int k34Value = o1 + (10 * o2) + (100 * o3) + (0x3e8 * o4);
+                    int k34Value = o1 + (10 * o2) + (100 * o3) + (1000 * o4);
                     MK[34] = k34Value.ToString("0000");
                     this.mainForm.SIO.WriteString("K34=" + MK[34] + "\r");
                     Thread.Sleep(10);
@@ -536,7 +536,7 @@ namespace PAterm
             }
             try
             {
-                decimal orgSpd = (decimal)(double)(int.Parse(MK[42]) / this.mainForm.SK);
+                decimal orgSpd = (decimal)(int.Parse(MK[42]) / this.mainForm.SK);
                 if (orgSpd < OrgSpdUD.Minimum || orgSpd > OrgSpdUD.Maximum)
                 {
                     if (orgSpd < OrgSpdUD.Minimum)
@@ -547,18 +547,18 @@ namespace PAterm
                     {
                         orgSpd = OrgSpdUD.Maximum;
                     }
-                    MK[42] = ((int)(orgSpd * (decimal)(double)this.mainForm.SK)).ToString();
+                    MK[42] = ((int)(orgSpd * (decimal)this.mainForm.SK)).ToString();
                     this.mainForm.SIO.WriteString("K42=" + MK[42] + "\r");
                     Thread.Sleep(10);
                 }
-                OrgSpdUD.Value = (decimal)(double)(int.Parse(MK[42]) / this.mainForm.SK);
+                OrgSpdUD.Value = (decimal)(int.Parse(MK[42]) / this.mainForm.SK);
             }
             catch
             {
             }
             try
             {
-                decimal orgAcc = (decimal)(double)(int.Parse(MK[43]) / this.mainForm.AK);
+                decimal orgAcc = (decimal)(int.Parse(MK[43]) / this.mainForm.AK);
                 if (orgAcc < OrgAccUD.Minimum || orgAcc > OrgAccUD.Maximum)
                 {
                     if (orgAcc < OrgAccUD.Minimum)
@@ -569,11 +569,11 @@ namespace PAterm
                     {
                         orgAcc = OrgAccUD.Maximum;
                     }
-                    MK[43] = ((int)(orgAcc * (decimal)(double)this.mainForm.AK)).ToString();
+                    MK[43] = ((int)(orgAcc * (decimal)this.mainForm.AK)).ToString();
                     this.mainForm.SIO.WriteString("K43=" + MK[43] + "\r");
                     Thread.Sleep(10);
                 }
-                OrgAccUD.Value = (decimal)(double)(int.Parse(MK[43]) / this.mainForm.AK);
+                OrgAccUD.Value = (decimal)(int.Parse(MK[43]) / this.mainForm.AK);
             }
             catch
             {
@@ -624,7 +624,7 @@ namespace PAterm
             }
             try
             {
-                decimal inPosition = (decimal)(double)(int.Parse(MK[55]) / this.mainForm.PK);
+                decimal inPosition = (decimal)(int.Parse(MK[55]) / this.mainForm.PK);
                 if (inPosition < InPositionUD.Minimum || inPosition > InPositionUD.Maximum)
                 {
                     if (inPosition < InPositionUD.Minimum)
@@ -635,11 +635,11 @@ namespace PAterm
                     {
                         inPosition = InPositionUD.Maximum;
                     }
-                    MK[55] = ((int)(inPosition * (decimal)(double)this.mainForm.PK)).ToString();
+                    MK[55] = ((int)(inPosition * (decimal)this.mainForm.PK)).ToString();
                     this.mainForm.SIO.WriteString("K55=" + MK[55] + "\r");
                     Thread.Sleep(10);
                 }
-                InPositionUD.Value = (decimal)(double)(int.Parse(MK[55]) / this.mainForm.PK);
+                InPositionUD.Value = (decimal)(int.Parse(MK[55]) / this.mainForm.PK);
             }
             catch
             {

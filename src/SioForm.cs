@@ -458,7 +458,7 @@ namespace PAterm
                 {
                     WriteString("?99.1\r");                   //現レートでリターンを送信，変なメッセージが出ていればクリアが目的
                     Thread.Sleep(100);                  
-                    string s = RS232Port.ReadLine();
+                    RS232Port.ReadLine();
                 }
                 catch
                 {

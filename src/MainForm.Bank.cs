@@ -28,8 +28,8 @@ namespace PAterm
                 }
                 else if (rxAry[0][0] == '1') //完了（外部プログラムCPxx.1）
                 {
-                    int value = int.Parse(rxAry[0]) - 100;
-                    ExternalProgrameExcution(value);
+                    int cellNo = int.Parse(rxAry[0]) - 100;
+                    ExternalProgrameExcution(cellNo);
                 }
                 else if (rxAry[0][0] == '2') //ポジション移動完了（P1.1～P7.1）に合わせる
                 {
@@ -149,7 +149,7 @@ namespace PAterm
 
             System.Text.Encoding enc = System.Text.Encoding.GetEncoding("Shift_JIS");
             StreamWriter sw = new StreamWriter(sfd.FileName, false, enc);
-            string str = new string('0', 1024);
+            string str;
             //ヘッダ
             if (BankRepeat.Checked) str = "BankIndex,Cell,Repeat\r\n";
             else str = "BankIndex,Cell,OneTime\r\n";
@@ -497,15 +497,15 @@ namespace PAterm
         //モータープログラムを選択
         private string GetMotorProgramBankCS(string ws)
         {
-            string[] CS2tbl = { "C5.1", "C6.1", "C7.1", "C8.1", "C9.1", "C10.1", "C11.1", "C12.1",
+            string[] CStbl = { "C5.1", "C6.1", "C7.1", "C8.1", "C9.1", "C10.1", "C11.1", "C12.1",
                                 "C13.1", "C14.1", "C15.1", "C16.1", "C17.1", "C18.1", "C19.1", "C20.1",
                                 "C21.1", "C22.1", "C23.1", "C24.1", "C25.1", "C26.1", "C27.1", "C28.1", "C29.1" };
-            string[] ws1tbl = { "T1", "T2", "T3", "T4", "T5", "T6", "T7", "T8" ,
+            string[] WStbl = { "T1", "T2", "T3", "T4", "T5", "T6", "T7", "T8" ,
                                 "ON1","ON2","ON3","ON4","OFF1","OFF2","OFF3","OFF4",
                                 "P1","P2","P3","P4","P5","P6","P7" , "IN1","IN2"};
-            for (int i = 0; i < ws1tbl.Length; i++)
+            for (int i = 0; i < WStbl.Length; i++)
             {
-                if (ws == ws1tbl[i]) return CS2tbl[i];
+                if (ws == WStbl[i]) return CStbl[i];
             }
             return "";
         }
@@ -674,19 +674,19 @@ namespace PAterm
         //バンクプログラム処理停止
         private void btnBankPause_Click(object sender, EventArgs e)
         {
-            StopBankMovement(3);
+            StopBankMovement(Stopping.ProgramPause);
             ResetBankExeFlags();
         }
         //バンクプログラム停止
         private void btnBankStop_Click(object sender, EventArgs e)
         {
-            StopBankMovement(2);
+            StopBankMovement(Stopping.ProgramStop);
             ResetBankExeFlags();
         }
 
-        private void StopBankMovement(int type)
+        private void StopBankMovement(Stopping type)
         {
-            bMotorStopping = type;          //モーターが停止中
+            MotorStopping = type;          //モーターが停止中
             SIO.WriteString(CM.BankStopCmd);  //停止コマンドを送る
         }
         //実行ステージのリセット（ハイライト表示をクリアする）
@@ -778,7 +778,7 @@ namespace PAterm
             double wd;
             try
             {
-                string ws = Microsoft.VisualBasic.Strings.StrConv(InchDeltaTB.Text, Microsoft.VisualBasic.VbStrConv.Narrow, 0);
+                string ws = Microsoft.VisualBasic.Strings.StrConv(InchDeltaTB.Text, Microsoft.VisualBasic.VbStrConv.Narrow);
                 InchDeltaTB.Text = ws;
                 wd = double.Parse(InchDeltaTB.Text);
                 wd = (int)((wd + 0.0005) / 0.002) * 0.002;

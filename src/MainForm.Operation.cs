@@ -10,7 +10,7 @@ namespace PAterm
 {
     public partial class MainForm : System.Windows.Forms.Form
     {
-        private void SetProgramBankCell(String ws, Int32 index)
+        private void SetProgramBankCell(String cs, Int32 index)
         {
             Label[] LB =
             {
@@ -56,7 +56,7 @@ namespace PAterm
                 ,BK40
             };
 
-            String[] WS = {
+            String[] CStbl = {
                 "C5.1"
                 ,"C6.1"
                 ,"C7.1"
@@ -84,7 +84,7 @@ namespace PAterm
                 ,"C29.1"
                 ,"T0.1"
             };
-            String[] SV = {
+            String[] WStbl = {
                  "T1"
                 ,"T2"
                 ,"T3"
@@ -118,11 +118,11 @@ namespace PAterm
                 ,"N/A"
             };
 
-            for (int k = 0; k < WS.Length; k++)
+            for (int k = 0; k < CStbl.Length; k++)
             {
-                if(ws == WS[k])
+                if(cs == CStbl[k])
                 {
-                    LB[index].Text = SV[k];
+                    LB[index].Text = WStbl[k];
                     break;
                 }
             }
@@ -224,7 +224,7 @@ namespace PAterm
 
         private void FileMenuOpen_Click(System.Object sender, System.EventArgs e)
         {
-            TextBox[] TX1 =
+            TextBox[] PTB =
             {
              P1TextBox
             ,P2TextBox
@@ -234,7 +234,7 @@ namespace PAterm
             ,P6TextBox
             ,P7TextBox
             };
-            TextBox[] TX2 =
+            TextBox[] STB =
             {
              S1TextBox
             ,S2TextBox
@@ -244,7 +244,7 @@ namespace PAterm
             ,S6TextBox
             ,S7TextBox
             };
-            TextBox[] TX3 =
+            TextBox[] ATB =
             {
              A1TextBox
             ,A2TextBox
@@ -289,13 +289,13 @@ namespace PAterm
                 maxPos = Double.Parse(MInfoForm.MaxStrokeLB.Text);
                 minPos = -Double.Parse(MInfoForm.MaxStrokeLB.Text);
                 maxSpd = Double.Parse(MInfoForm.MaxSpdLB.Text);
-                minSpd = (Double)0.100;
+                minSpd = 0.100;
                 maxAcc = Double.Parse(MInfoForm.MaxAccLB.Text);
-                minAcc = (Double)2.0;
+                minAcc = 2.0;
 
-                String[] ps = new String[TX1.Length];
-                String[] sd = new String[TX1.Length];
-                String[] ar = new String[TX1.Length];
+                String[] ps = new String[PTB.Length];
+                String[] sd = new String[PTB.Length];
+                String[] ar = new String[PTB.Length];
 
                 parser.TextFieldType = FieldType.Delimited;
                 parser.SetDelimiters(",");
@@ -347,12 +347,12 @@ namespace PAterm
                             }
 
                             ++rno;
-                            if (rno >= TX1.Length)
+                            if (rno >= PTB.Length)
                                 break;
                         }
                     }
 
-                    if (rno < TX1.Length)
+                    if (rno < PTB.Length)
                         bErrFmt = true;
                 }
                 catch
@@ -369,11 +369,11 @@ namespace PAterm
                 }
                 else
                 {
-                    for (rno = 0; rno < TX1.Length; rno++)
+                    for (rno = 0; rno < PTB.Length; rno++)
                     {
-                        TX1[rno].Text = ps[rno];
-                        TX2[rno].Text = sd[rno];
-                        TX3[rno].Text = ar[rno];
+                        PTB[rno].Text = ps[rno];
+                        STB[rno].Text = sd[rno];
+                        ATB[rno].Text = ar[rno];
                     }
                     SetPSATextToMotor();
                     ShowInfoMsg("読み込みが成功しました。");
@@ -383,7 +383,7 @@ namespace PAterm
 
         private void FileMenuSave_Click(System.Object sender, System.EventArgs e)
         {
-            TextBox[] TX1 =
+            TextBox[] PTB =
             {
                  P1TextBox
                 ,P2TextBox
@@ -393,7 +393,7 @@ namespace PAterm
                 ,P6TextBox
                 ,P7TextBox
             };
-            TextBox[] TX2 =
+            TextBox[] STB =
             {
                  S1TextBox
                 ,S2TextBox
@@ -403,7 +403,7 @@ namespace PAterm
                 ,S6TextBox
                 ,S7TextBox
             };
-            TextBox[] TX3 =
+            TextBox[] ATB =
             {
                  A1TextBox
                 ,A2TextBox
@@ -430,19 +430,18 @@ namespace PAterm
 
             StreamWriter sw = new StreamWriter(cSaveFileDialog.FileName, false, enc);
 
-            String sLin2 = new String('0',1024);
-            sLin2 = "PSAIndex,位置 mm,速度 mm/s,加速度 mm/s/s\r\n";
-            sw.Write(sLin2);
+            String line = "PSAIndex,位置 mm,速度 mm/s,加速度 mm/s/s\r\n";
+            sw.Write(line);
 
-            for(Int32 k=0;k<TX1.Length;k++)
+            for(Int32 k=0;k<PTB.Length;k++)
             {
-                sLin2 = (k + 1).ToString();
-                sLin2 += "," + TX1[k].Text;
-                sLin2 += "," + TX2[k].Text;
-                sLin2 += "," + TX3[k].Text;
-                sLin2 += "\r\n";
+                line = (k + 1).ToString();
+                line += "," + PTB[k].Text;
+                line += "," + STB[k].Text;
+                line += "," + ATB[k].Text;
+                line += "\r\n";
 
-                sw.Write(sLin2);
+                sw.Write(line);
             }
 
             sw.Close();
@@ -553,7 +552,7 @@ namespace PAterm
         {
             if(JogRB.Checked)
             {
-                StopBankMovement(4);
+                StopBankMovement(Stopping.JogingStop);
             }
         }
 
@@ -561,7 +560,7 @@ namespace PAterm
         {
             if (JogRB.Checked)
             {
-                StopBankMovement(4);
+                StopBankMovement(Stopping.JogingStop);
             }
         }
 
@@ -606,7 +605,7 @@ namespace PAterm
 
             DELT = PK * Double.Parse(InchDeltaTB.Text);
 
-            SPD = SK * (Double)30.0;
+            SPD = SK * 30.0;
 
             sCmd = "P.1=" + (PK * Px).ToString() + "\r";
             sCmd += "P." + motorID.ToString() + "+=" + DELT.ToString() + "\r";
@@ -625,7 +624,7 @@ namespace PAterm
 
             DELT = PK * Double.Parse(InchDeltaTB.Text);
 
-            SPD = SK * (Double)30.0;
+            SPD = SK * 30.0;
 
             sCmd = "P.1=" + (PK * Px).ToString() + "\r";
             sCmd += "P." + motorID.ToString() + "+=-" + DELT.ToString() + "\r";
@@ -689,7 +688,7 @@ namespace PAterm
 
         private void MoveStopBtn_Click(object sender, EventArgs e)
         {
-            StopBankMovement(1);
+            StopBankMovement(Stopping.PointMovingStop);
         }
         
 		private void DataReceivingThread()
@@ -1053,7 +1052,7 @@ namespace PAterm
             ,P6Panel
             ,P7Panel
             };
-            TextBox[] TX1 =
+            TextBox[] PTB =
             {
              P1TextBox
             ,P2TextBox
@@ -1063,7 +1062,7 @@ namespace PAterm
             ,P6TextBox
             ,P7TextBox
             };
-            TextBox[] TX2 =
+            TextBox[] STB =
             {
              S1TextBox
             ,S2TextBox
@@ -1073,7 +1072,7 @@ namespace PAterm
             ,S6TextBox
             ,S7TextBox
             };
-            TextBox[] TX3 =
+            TextBox[] ATB =
             {
              A1TextBox
             ,A2TextBox
@@ -1090,15 +1089,15 @@ namespace PAterm
                 if (cnt != index)
                 {
                     PA[cnt].BackColor = Color.White;
-                    TX1[cnt].BackColor = Color.White;
-                    TX2[cnt].BackColor = Color.White;
-                    TX3[cnt].BackColor = Color.White;
+                    PTB[cnt].BackColor = Color.White;
+                    STB[cnt].BackColor = Color.White;
+                    ATB[cnt].BackColor = Color.White;
                 }
             }
             PA[index].BackColor = Color.LightGreen;
-            TX1[index].BackColor = Color.LightGreen;
-            TX2[index].BackColor = Color.LightGreen;
-            TX3[index].BackColor = Color.LightGreen;
+            PTB[index].BackColor = Color.LightGreen;
+            STB[index].BackColor = Color.LightGreen;
+            ATB[index].BackColor = Color.LightGreen;
         }
         private void PositionMovingEnd(Int32 index)
         {
@@ -1111,14 +1110,14 @@ namespace PAterm
         }
         private void ProcessMotorStopping()
         {
-            if (bMotorStopping != 0)
+            if (MotorStopping != Stopping.None)
             {
-                if (bMotorStopping == 2)
+                if (MotorStopping == Stopping.ProgramStop)
                 {
                     BankStepReset();
                 }
                 ActionEnd();
-                bMotorStopping = 0;
+                MotorStopping = Stopping.None;
             }
         }
         private void ProcessMotorStatus(ref String[] words)

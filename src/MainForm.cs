@@ -50,7 +50,7 @@ namespace PAterm
         private volatile bool bWaitIN1 = false;                 // インプット１待ち
         private volatile bool bWaitIN2 = false;                 // インプット２待ち
         private volatile bool[] bPIN = { false, false, false, false, false, false };     // 各インプットON/OFFのフラグ配列
-        private volatile int bMotorStopping = 0;                // モータ停止中 0:停止では無い 1:動作中(absolute)停止中 -1:動作中(return)停止中
+        private volatile Stopping MotorStopping = Stopping.None;  // モータ停止中の停止種類
 
         //
         // Program bank excution status
@@ -403,20 +403,16 @@ namespace PAterm
         // X押しボタンの封じ込め
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 0x112L)
+            if (m.Msg == 0x112)
             {
-                IntPtr W = m.WParam;
-                if (W.ToInt32() == 0xF060)
+                if (m.WParam.ToInt32() == 0xF060)
                 {
                     CloseChecking();
                     return;
                 }
             }
 
-            if (m.Msg == 0x112L) { IntPtr W = m.WParam; W.ToInt32(); };
-            if (m.Msg == 0xA1L) { m.WParam.ToInt32(); }
-
-            if (m.Msg == 0x0A3)
+            if (m.Msg == 0xA3)
             {
                 m.Result = IntPtr.Zero;
             }
@@ -636,7 +632,7 @@ namespace PAterm
                     }
                     else
                     {
-                        MInfoForm.TypeLB.Text = $"{(int)(value - (double)5500)}";
+                        MInfoForm.TypeLB.Text = $"{(int)(value - 5500)}";
                     }
 
                 }
@@ -652,7 +648,7 @@ namespace PAterm
 
             SIO.WriteString("W=0\r");
 
-            return !bError; ;
+            return !bError;
         }
         #endregion
 
@@ -789,42 +785,42 @@ namespace PAterm
             {
                 BankForm.OutputBox.Items.Clear();
 
-                if (PmtForm.MK[0x22][3] == '3')
+                if (PmtForm.MK[34][3] == '3')
                 {
                     BankForm.OutputBox.Items.Add("ON1");
                 }
 
-                if (PmtForm.MK[0x22][2] == '3')
+                if (PmtForm.MK[34][2] == '3')
                 {
                     BankForm.OutputBox.Items.Add("ON2");
                 }
 
-                if (PmtForm.MK[0x22][1] == '3')
+                if (PmtForm.MK[34][1] == '3')
                 {
                     BankForm.OutputBox.Items.Add("ON3");
                 }
 
-                if (PmtForm.MK[0x22][0] == '3')
+                if (PmtForm.MK[34][0] == '3')
                 {
                     BankForm.OutputBox.Items.Add("ON4");
                 }
 
-                if (PmtForm.MK[0x22][3] == '3')
+                if (PmtForm.MK[34][3] == '3')
                 {
                     BankForm.OutputBox.Items.Add("OFF1");
                 }
 
-                if (PmtForm.MK[0x22][2] == '3')
+                if (PmtForm.MK[34][2] == '3')
                 {
                     BankForm.OutputBox.Items.Add("OFF2");
                 }
 
-                if (PmtForm.MK[0x22][1] == '3')
+                if (PmtForm.MK[34][1] == '3')
                 {
                     BankForm.OutputBox.Items.Add("OFF3");
                 }
 
-                if (PmtForm.MK[0x22][0] == '3')
+                if (PmtForm.MK[34][0] == '3')
                 {
                     BankForm.OutputBox.Items.Add("OFF4");
                 }
@@ -848,7 +844,7 @@ namespace PAterm
             {
                 BankForm.InputBox.Items.Clear();
 
-                if (PmtForm.MK[0x1B][5] == '1')
+                if (PmtForm.MK[27][5] == '1')
                 {
                     BankForm.InputBox.Items.Add("IN1");
                     INP1Btn.Enabled = true;
@@ -862,7 +858,7 @@ namespace PAterm
                     IN1LB.Enabled = false;
                 }
 
-                if (PmtForm.MK[0x1B][4] == '1')
+                if (PmtForm.MK[27][4] == '1')
                 {
                     BankForm.InputBox.Items.Add("IN2");
                     INP2Btn.Enabled = true;
@@ -898,7 +894,7 @@ namespace PAterm
             Thread.Sleep(100);
 
             RxMsg = "";
-            int index = 0x14;
+            int index = 20;
             while (true)
             {
                 if (!SIO.ReadOneRxMsg(ref RxMsg, false))

@@ -1,4 +1,3 @@
-using Microsoft.VisualBasic;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -77,13 +76,13 @@ namespace PAterm
 
 		private Point PointS = new Point(0, 0);
 
-		private Point PointF = new Point(0, 0);
+		private Point PointT = new Point(0, 0);
 
 		private Point PointP0 = new Point(0, 0);
 
 		private Point PointS0 = new Point(0, 0);
 
-		private Point PointF0 = new Point(0, 0);
+		private Point PointT0 = new Point(0, 0);
 
 		private System.Drawing.Pen PenP = new System.Drawing.Pen(System.Drawing.Color.FromArgb(255, 0, 0));
 
@@ -107,77 +106,75 @@ namespace PAterm
 
 		private void ClearPictureBox()
 		{
-			System.Drawing.Pen penAxis = new System.Drawing.Pen(System.Drawing.Color.FromArgb(0, 0, 0));
+			System.Drawing.Pen zeroAxisPen = new System.Drawing.Pen(System.Drawing.Color.FromArgb(0, 0, 0));
 			SolidBrush solidBrush = new SolidBrush(System.Drawing.Color.White);
 			Rectangle clientRectangle = this.pictureBox.ClientRectangle;
-			Point point = new Point(0, this.Y0);
-			Point point1 = new Point(clientRectangle.Width, this.Y0);
+			Point lineStart = new Point(0, this.Y0);
+			Point lineEnd = new Point(clientRectangle.Width, this.Y0);
 			this.gp.FillRectangle(solidBrush, clientRectangle);
 			this.gi.FillRectangle(solidBrush, clientRectangle);
-			point.X = 0;
-			point1.X = clientRectangle.Width;
-			int height = 1;
-			while (height < 13)
+			int row = 1;
+			while (row < 13)
 			{
-				int num1 = height * clientRectangle.Height / 13;
-				point1.Y = num1;
-				point.Y = num1;
-				if (height != 6)
+				int y = row * clientRectangle.Height / 13;
+				lineEnd.Y = y;
+				lineStart.Y = y;
+				if (row != 6)
 				{
-					this.gp.DrawLine(this.PenAxis, point, point1);
-					this.gi.DrawLine(this.PenAxis, point, point1);
+					this.gp.DrawLine(this.PenAxis, lineStart, lineEnd);
+					this.gi.DrawLine(this.PenAxis, lineStart, lineEnd);
 				}
 				else
 				{
-					this.gp.DrawLine(penAxis, point, point1);
-					this.gi.DrawLine(penAxis, point, point1);
+					this.gp.DrawLine(zeroAxisPen, lineStart, lineEnd);
+					this.gi.DrawLine(zeroAxisPen, lineStart, lineEnd);
 				}
-				height++;
+				row++;
 			}
-			point.Y = 0;
-			point1.Y = 12 * clientRectangle.Height / 13;
+			lineStart.Y = 0;
+			lineEnd.Y = 12 * clientRectangle.Height / 13;
 			for (int i = 1; i < 10; i++)
 			{
-				int num2 = i * clientRectangle.Width / 10;
-				point1.X = num2;
-				point.X = num2;
-				this.gp.DrawLine(this.PenAxis, point, point1);
-				this.gi.DrawLine(this.PenAxis, point, point1);
+				int x = i * clientRectangle.Width / 10;
+				lineEnd.X = x;
+				lineStart.X = x;
+				this.gp.DrawLine(this.PenAxis, lineStart, lineEnd);
+				this.gi.DrawLine(this.PenAxis, lineStart, lineEnd);
 			}
 			this.TM = 0;
 			this.PointP0.X = this.X0;
 			this.PointS0.X = this.X0;
-			this.PointF0.X = this.X0;
-			this.px = (double)GraphForm.mainForm.Px * this.VKDPI;
-			this.sx = (double)GraphForm.mainForm.Sx * this.VKDPI;
-			this.ix = (double)GraphForm.mainForm.Ix * this.VKDPI;
+			this.PointT0.X = this.X0;
+			this.px = GraphForm.mainForm.Px * this.VKDPI;
+			this.sx = GraphForm.mainForm.Sx * this.VKDPI;
+			this.ix = GraphForm.mainForm.Ix * this.VKDPI;
 			if (this.R1RB.Checked)
 			{
 				this.PointP0.Y = this.Y0 - (int)(this.px * 30 / 10);
 				this.PointS0.Y = this.Y0 - (int)(this.sx * 30 / 10);
-				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 10);
+				this.PointT0.Y = this.Y0 - (int)(this.ix * 30 / 10);
 			}
 			else if (this.R2RB.Checked)
 			{
 				this.PointP0.Y = this.Y0 - (int)(this.px * 30 / 20);
 				this.PointS0.Y = this.Y0 - (int)(this.sx * 30 / 20);
-				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 20);
+				this.PointT0.Y = this.Y0 - (int)(this.ix * 30 / 20);
 			}
 			else if (!this.R10RB.Checked)
 			{
 				this.PointP0.Y = this.Y0 - (int)(this.px * 30 / 200);
 				this.PointS0.Y = this.Y0 - (int)(this.sx * 30 / 200);
-				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 200);
+				this.PointT0.Y = this.Y0 - (int)(this.ix * 30 / 200);
 			}
 			else
 			{
 				this.PointP0.Y = this.Y0 - (int)(this.px * 30 / 100);
 				this.PointS0.Y = this.Y0 - (int)(this.sx * 30 / 100);
-				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 100);
+				this.PointT0.Y = this.Y0 - (int)(this.ix * 30 / 100);
 			}
 			this.PlotDivisionMsg();
 			solidBrush.Dispose();
-			penAxis.Dispose();
+			zeroAxisPen.Dispose();
 		}
 
 		protected override void Dispose(bool disposing)
@@ -206,27 +203,27 @@ namespace PAterm
 			this.Y0 = clientRectangle.Height * 6 / 13;
 			this.PointP0.X = this.X0;
 			this.PointS0.X = this.X0;
-			this.PointF0.X = this.X0;
-			this.px = (double)GraphForm.mainForm.Px * this.VKDPI;
-			this.sx = (double)GraphForm.mainForm.Sx * this.VKDPI;
-			this.ix = (double)GraphForm.mainForm.Ix * this.VKDPI;
+			this.PointT0.X = this.X0;
+			this.px = GraphForm.mainForm.Px * this.VKDPI;
+			this.sx = GraphForm.mainForm.Sx * this.VKDPI;
+			this.ix = GraphForm.mainForm.Ix * this.VKDPI;
 			if (this.R1RB.Checked)
 			{
 				this.PointP0.Y = this.Y0 - (int)(this.px * 30 / 10);
 				this.PointS0.Y = this.Y0 - (int)(this.sx * 30 / 10);
-				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 10);
+				this.PointT0.Y = this.Y0 - (int)(this.ix * 30 / 10);
 			}
 			else if (this.R2RB.Checked)
 			{
 				this.PointP0.Y = this.Y0 - (int)(this.px * 30 / 20);
 				this.PointS0.Y = this.Y0 - (int)(this.sx * 30 / 20);
-				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 20);
+				this.PointT0.Y = this.Y0 - (int)(this.ix * 30 / 20);
 			}
 			else
 			{
 				this.PointP0.Y = this.Y0 - (int)(this.px * 30 / 100);
 				this.PointS0.Y = this.Y0 - (int)(this.sx * 30 / 100);
-				this.PointF0.Y = this.Y0 - (int)(this.ix * 30 / 100);
+				this.PointT0.Y = this.Y0 - (int)(this.ix * 30 / 100);
 			}
 			this.pictureBox.Image = bitmap;
 			this.gi = Graphics.FromImage(this.pictureBox.Image);
@@ -518,91 +515,91 @@ namespace PAterm
 			clientRectangle.Y = clientRectangle.Bottom - height + 2;
 			this.gp.FillRectangle(solidBrush, clientRectangle);
 			this.gi.FillRectangle(solidBrush, clientRectangle);
-			int height1 = 10 + clientRectangle.Height * 12 / 13;
-			Point point = new Point(10, height1);
-			Point point1 = new Point(width + 10, height1);
-			Point point2 = new Point(2 * width + 10, height1);
+			int textY = 10 + clientRectangle.Height * 12 / 13;
+			Point timeTextPos = new Point(10, textY);
+			Point positionTextPos = new Point(width + 10, textY);
+			Point speedTextPos = new Point(2 * width + 10, textY);
 			System.Drawing.Font font = new System.Drawing.Font("Arial", 8f, System.Drawing.FontStyle.Bold);
-			SolidBrush solidBrush1 = new SolidBrush(System.Drawing.Color.Black);
-			SolidBrush solidBrush2 = new SolidBrush(System.Drawing.Color.Red);
-			SolidBrush solidBrush3 = new SolidBrush(System.Drawing.Color.Green);
+			SolidBrush blackBrush = new SolidBrush(System.Drawing.Color.Black);
+			SolidBrush redBrush = new SolidBrush(System.Drawing.Color.Red);
+			SolidBrush greenBrush = new SolidBrush(System.Drawing.Color.Green);
 			if (this.T1RB.Checked)
 			{
-				this.gp.DrawString("時間：500 ms/div", font, solidBrush1, (float) point.X, (float) point.Y);
-				this.gi.DrawString("時間：500 ms/div", font, solidBrush1, (float) point.X, (float) point.Y);
+				this.gp.DrawString("時間：500 ms/div", font, blackBrush, timeTextPos.X, timeTextPos.Y);
+				this.gi.DrawString("時間：500 ms/div", font, blackBrush, timeTextPos.X, timeTextPos.Y);
 			}
 			else if (this.T2RB.Checked)
 			{
-				this.gp.DrawString("時間：250 ms/div", font, solidBrush1, (float) point.X, (float) point.Y);
-				this.gi.DrawString("時間：250 ms/div", font, solidBrush1, (float) point.X, (float) point.Y);
+				this.gp.DrawString("時間：250 ms/div", font, blackBrush, timeTextPos.X, timeTextPos.Y);
+				this.gi.DrawString("時間：250 ms/div", font, blackBrush, timeTextPos.X, timeTextPos.Y);
 			}
 			else if (this.T4RB.Checked)
 			{
-				this.gp.DrawString("時間：125 ms/div", font, solidBrush1, (float) point.X, (float) point.Y);
-				this.gi.DrawString("時間：125 ms/div", font, solidBrush1, (float) point.X, (float) point.Y);
+				this.gp.DrawString("時間：125 ms/div", font, blackBrush, timeTextPos.X, timeTextPos.Y);
+				this.gi.DrawString("時間：125 ms/div", font, blackBrush, timeTextPos.X, timeTextPos.Y);
 			}
 			if (this.R1RB.Checked)
 			{
-				this.gp.DrawString("変位：10 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gp.DrawString("速度：10 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
-				this.gi.DrawString("変位：10 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gi.DrawString("速度：10 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
+				this.gp.DrawString("変位：10 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gp.DrawString("速度：10 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
+				this.gi.DrawString("変位：10 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gi.DrawString("速度：10 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
 			}
 			else if (this.R2RB.Checked)
 			{
-				this.gp.DrawString("変位：20 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gp.DrawString("速度：20 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
-				this.gi.DrawString("変位：20 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gi.DrawString("速度：20 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
+				this.gp.DrawString("変位：20 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gp.DrawString("速度：20 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
+				this.gi.DrawString("変位：20 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gi.DrawString("速度：20 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
 			}
 			else if (this.R10RB.Checked)
 			{
-				this.gp.DrawString("変位：100 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gp.DrawString("速度：100 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
-				this.gi.DrawString("変位：100 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gi.DrawString("速度：100 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
+				this.gp.DrawString("変位：100 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gp.DrawString("速度：100 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
+				this.gi.DrawString("変位：100 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gi.DrawString("速度：100 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
 			}
 			else
 			{
-				this.gp.DrawString("変位：200 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gp.DrawString("速度：200 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
-				this.gi.DrawString("変位：200 mm/div", font, solidBrush2, (float) point1.X, (float) point1.Y);
-				this.gi.DrawString("速度：200 mm/s/div", font, solidBrush3, (float) point2.X, (float) point2.Y);
+				this.gp.DrawString("変位：200 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gp.DrawString("速度：200 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
+				this.gi.DrawString("変位：200 mm/div", font, redBrush, positionTextPos.X, positionTextPos.Y);
+				this.gi.DrawString("速度：200 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
 			}
 			solidBrush.Dispose();
 		}
 
 		private void PlotPST()
 		{
-			this.PointP.X = this.X0 + (int)((double)this.TM * this.HKDPI * 3);
-			this.PointS.X = this.X0 + (int)((double)this.TM * this.HKDPI * 3);
-			this.PointF.X = this.X0 + (int)((double)this.TM * this.HKDPI * 3);
-			this.px = (double)GraphForm.mainForm.Px * this.VKDPI;
-			this.sx = (double)GraphForm.mainForm.Sx * this.VKDPI;
-			this.ix = (double)GraphForm.mainForm.Ix * this.VKDPI;
+			this.PointP.X = this.X0 + (int)(this.TM * this.HKDPI * 3);
+			this.PointS.X = this.X0 + (int)(this.TM * this.HKDPI * 3);
+			this.PointT.X = this.X0 + (int)(this.TM * this.HKDPI * 3);
+			this.px = GraphForm.mainForm.Px * this.VKDPI;
+			this.sx = GraphForm.mainForm.Sx * this.VKDPI;
+			this.ix = GraphForm.mainForm.Ix * this.VKDPI;
 			if (this.R1RB.Checked)
 			{
 				this.PointP.Y = this.Y0 - (int)(this.px * 30 / 10);
 				this.PointS.Y = this.Y0 - (int)(this.sx * 30 / 10);
-				this.PointF.Y = this.Y0 - (int)(this.ix * 30 / 10);
+				this.PointT.Y = this.Y0 - (int)(this.ix * 30 / 10);
 			}
 			else if (this.R2RB.Checked)
 			{
 				this.PointP.Y = this.Y0 - (int)(this.px * 30 / 20);
 				this.PointS.Y = this.Y0 - (int)(this.sx * 30 / 20);
-				this.PointF.Y = this.Y0 - (int)(this.ix * 30 / 20);
+				this.PointT.Y = this.Y0 - (int)(this.ix * 30 / 20);
 			}
 			else if (this.R10RB.Checked)
 			{
 				this.PointP.Y = this.Y0 - (int)(this.px * 30 / 100);
 				this.PointS.Y = this.Y0 - (int)(this.sx * 30 / 100);
-				this.PointF.Y = this.Y0 - (int)(this.ix * 30 / 100);
+				this.PointT.Y = this.Y0 - (int)(this.ix * 30 / 100);
 			}
 			else
 			{
 				this.PointP.Y = this.Y0 - (int)(this.px * 30 / 200);
 				this.PointS.Y = this.Y0 - (int)(this.sx * 30 / 200);
-				this.PointF.Y = this.Y0 - (int)(this.ix * 30 / 200);
+				this.PointT.Y = this.Y0 - (int)(this.ix * 30 / 200);
 			}
 			if (this.PBox.Checked)
 			{
@@ -616,12 +613,12 @@ namespace PAterm
 			}
 			if (this.TBox.Checked)
 			{
-				this.gp.DrawLine(this.PenT, this.PointF0, this.PointF);
-				this.gi.DrawLine(this.PenT, this.PointF0, this.PointF);
+				this.gp.DrawLine(this.PenT, this.PointT0, this.PointT);
+				this.gi.DrawLine(this.PenT, this.PointT0, this.PointT);
 			}
 			this.PointP0 = this.PointP;
 			this.PointS0 = this.PointS;
-			this.PointF0 = this.PointF;
+			this.PointT0 = this.PointT;
 			if (this.T1RB.Checked)
 			{
 				this.TM++;
@@ -634,7 +631,7 @@ namespace PAterm
 			{
 				this.TM = this.TM + 4;
 			}
-			if (this.X0 + (int)((double)this.TM * this.HKDPI * 3) > this.pictureBox.Width)
+			if (this.X0 + (int)(this.TM * this.HKDPI * 3) > this.pictureBox.Width)
 			{
 				this.ClearPictureBox();
 			}

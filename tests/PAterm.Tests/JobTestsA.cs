@@ -1,4 +1,4 @@
-// Jobs 1-6, 12 and 15 of PA Term, one test each, against the actuator stand-in.
+// PA Term's jobs (connect, live status, servo and origin, jog, point table, position list file, machine info, version and help), one test each, against the actuator stand-in.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -29,7 +29,7 @@ namespace PAterm.Tests
             app.Post(() => typeof(MainForm).GetMethod(handler, Any).Invoke(app.Main, new object[] { null, EventArgs.Empty }));
 
         // Types into a box and leaves it (the value must be in range: no dialog).
-        static string Type(PAtermApp app, string box, string text)
+        static string TypeInto(PAtermApp app, string box, string text)
         {
             app.Do(() => app.Ctl<TextBox>(box).Text = text);
             app.Call(box + "_Leave", null, EventArgs.Empty);
@@ -37,7 +37,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job01_ConnectLoadsTheActuator()
+        public void ConnectLoadsTheActuator()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -56,7 +56,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job01_AutoConnectFindsTheActuator()
+        public void AutoConnectFindsTheActuator()
         {
             using (PAtermApp app = new PAtermApp(connect: false))
             {
@@ -68,7 +68,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job02_LiveStatusFollowsTheActuatorAndItsLink()
+        public void LiveStatusFollowsTheActuatorAndItsLink()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -105,7 +105,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job03_ServoOriginAndAlarmLampsAndPanels()
+        public void ServoOriginAndAlarmLampsAndPanels()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -125,7 +125,7 @@ namespace PAterm.Tests
                 Wait(() => Enabled(app, "PostionPL") && Enabled(app, "InchingPanel"));
                 Assert.Equal(Color.DarkGray, Lamp(app, "AlarmPB"));
 
-                Assert.Equal("100.0", Type(app, "InchSpdTB", "100"));
+                Assert.Equal("100.0", TypeInto(app, "InchSpdTB", "100"));
                 Mouse(app, "FwdBtn_MouseDown");
                 Wait(() => Lamp(app, "AlarmPB") == Color.Red);
                 Mouse(app, "FwdBtn_MouseUp");
@@ -143,7 +143,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job04_InchingAndJog()
+        public void InchingAndJog()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -158,7 +158,7 @@ namespace PAterm.Tests
                 Assert.InRange(stopped, 12 * 500, 60 * 500);
 
                 app.Do(() => app.Ctl<RadioButton>("InchRB").Checked = true);
-                Assert.Equal("5.000", Type(app, "InchDeltaTB", "5"));
+                Assert.Equal("5.000", TypeInto(app, "InchDeltaTB", "5"));
                 Mouse(app, "FwdBtn_MouseDown");
                 Mouse(app, "FwdBtn_MouseUp");
                 Wait(() => app.Text("PxLabel") == ((stopped + 2500) / 500.0).ToString("0.000") && Enabled(app, "InchingPanel"));
@@ -174,12 +174,12 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job05_PointTableSendsMovesAndTeaches()
+        public void PointTableSendsMovesAndTeaches()
         {
             using (PAtermApp app = new PAtermApp())
             {
                 app.TakeControl();
-                Assert.Equal("12.346", Type(app, "P3TextBox", "12.3456"));
+                Assert.Equal("12.346", TypeInto(app, "P3TextBox", "12.3456"));
                 Assert.Contains("P3.1=6173\r", app.Ask("P3"));
 
                 app.Click("MoveP3Btn");
@@ -201,7 +201,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job06_PositionListFileSavesAndReadsBack()
+        public void PositionListFileSavesAndReadsBack()
         {
             string file = Path.Combine(Path.GetTempPath(), "psa-" + Guid.NewGuid().ToString("N") + ".csv");
             string bad = Path.ChangeExtension(file, ".bad.csv");
@@ -217,7 +217,7 @@ namespace PAterm.Tests
                     Assert.StartsWith("PSAIndex,", lines[0]);
                     Assert.Equal("3,20.000,30.0,300", lines[3]);
 
-                    Assert.Equal("33.000", Type(app, "P3TextBox", "33"));
+                    Assert.Equal("33.000", TypeInto(app, "P3TextBox", "33"));
                     Assert.Contains("P3.1=16500\r", app.Ask("P3"));
                     Menu(app, "FileMenuOpen");
                     PAtermApp.AnswerFile(file);
@@ -240,7 +240,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job12_MachineInfoShowsTheConnectedType()
+        public void MachineInfoShowsTheConnectedType()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -255,7 +255,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job15_VersionAndHelp()
+        public void VersionAndHelp()
         {
             using (PAtermApp app = new PAtermApp())
             {

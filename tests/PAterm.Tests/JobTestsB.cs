@@ -1,4 +1,4 @@
-// One test per job 7-19 of PA Term (program, timers, parameters, reset, waveform, calculator, modes, exit), through its own buttons, menus and dialogs.
+// PA Term's jobs (program, timers, parameters, reset, waveform, calculator, modes, exit), one test each, through its own buttons, menus and dialogs.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -61,7 +61,7 @@ namespace PAterm.Tests
             return bank.Split('\r').Where(l => l.StartsWith("C")).ToArray();
         }
 
-        static bool Lime(PAtermApp app, string name)
+        static bool IsLit(PAtermApp app, string name)
         {
             return app.Do(() => app.Ctl<Control>(name).BackColor == Color.Lime);
         }
@@ -71,10 +71,10 @@ namespace PAterm.Tests
             return double.Parse(app.Text("PxLabel"));
         }
 
-        const int Move = 30000;   // ms allowed for a move
+        const int MoveTimeout = 30000;   // ms allowed for a move
 
         [Fact]
-        public void Job07_SimpleProgramRunsStepsAndStops()
+        public void SimpleProgramRunsStepsAndStops()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -86,24 +86,24 @@ namespace PAterm.Tests
 
                 app.Click("btnBankRun");
                 Assert.Equal("実行中", app.Text("BankStatus"));
-                PAtermApp.Until(() => Lime(app, "BK1") && app.Text("PxLabel") == "10.000", Move);
-                PAtermApp.Until(() => Lime(app, "BK2") && !Lime(app, "BK1"), Move);
-                PAtermApp.Until(() => Lime(app, "BK3") && app.Text("PxLabel") == "0.000" && app.Text("BankStatus") == "停止中", Move);
+                PAtermApp.Until(() => IsLit(app, "BK1") && app.Text("PxLabel") == "10.000", MoveTimeout);
+                PAtermApp.Until(() => IsLit(app, "BK2") && !IsLit(app, "BK1"), MoveTimeout);
+                PAtermApp.Until(() => IsLit(app, "BK3") && app.Text("PxLabel") == "0.000" && app.Text("BankStatus") == "停止中", MoveTimeout);
 
                 app.Click("btnBankStep");
-                PAtermApp.Until(() => Lime(app, "BK1") && app.Text("BankStatus") == "停止中" && app.Text("PxLabel") == "10.000", Move);
-                Assert.False(Lime(app, "BK3"));
+                PAtermApp.Until(() => IsLit(app, "BK1") && app.Text("BankStatus") == "停止中" && app.Text("PxLabel") == "10.000", MoveTimeout);
+                Assert.False(IsLit(app, "BK3"));
 
                 app.Click("btnBankStop");
-                PAtermApp.Until(() => Enumerable.Range(1, 40).All(i => !Lime(app, "BK" + i)), 10000);
+                PAtermApp.Until(() => Enumerable.Range(1, 40).All(i => !IsLit(app, "BK" + i)), 10000);
                 app.Click("btnBankStep");
-                PAtermApp.Until(() => Lime(app, "BK1") && app.Text("BankStatus") == "停止中", 10000);
-                Assert.False(Lime(app, "BK2"));
+                PAtermApp.Until(() => IsLit(app, "BK1") && app.Text("BankStatus") == "停止中", 10000);
+                Assert.False(IsLit(app, "BK2"));
             }
         }
 
         [Fact]
-        public void Job08_ProgramFileSavesClearsAndReads()
+        public void ProgramFileSavesClearsAndReads()
         {
             string file = Path.Combine(Path.GetTempPath(), "paterm-b-" + Guid.NewGuid().ToString("N") + ".csv");
             using (PAtermApp app = new PAtermApp())
@@ -131,7 +131,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job09_TimerEditSendsAndShows()
+        public void TimerEditSendsAndShows()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -144,7 +144,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job10_ParametersSentAndChoicesFollow()
+        public void ParametersSentAndChoicesFollow()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -162,7 +162,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job11_FactoryResetRestoresTimersAndProgram()
+        public void FactoryResetRestoresTimersAndProgram()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -197,7 +197,7 @@ namespace PAterm.Tests
 
         // The trace is drawn into the picture's bitmap as on screen: position pixels above the zero axis once the actuator moved.
         [Fact]
-        public void Job13_WaveformTracesPlotsStopsAndSaves()
+        public void WaveformTracesPlotsStopsAndSaves()
         {
             string file = Path.Combine(Path.GetTempPath(), "paterm-b-" + Guid.NewGuid().ToString("N") + ".jpg");
             using (PAtermApp app = new PAtermApp())
@@ -230,7 +230,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job14_MotionCalculatorComputesTimeAndRejectsImpossible()
+        public void MotionCalculatorComputesTimeAndRejectsImpossible()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -267,7 +267,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job16_ExternalModeRunsProgramOnIN3()
+        public void ExternalModeRunsProgramOnIN3()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -281,11 +281,11 @@ namespace PAterm.Tests
                 Assert.All(Unlocked(app), b => Assert.False(b));
 
                 app.SetInputs(4);
-                PAtermApp.Until(() => Lime(app, "IN3PB"), 10000);
-                PAtermApp.Until(() => Lime(app, "BK1") && app.Text("PxLabel") == "10.000", Move);
-                PAtermApp.Until(() => Lime(app, "BK2") && !Lime(app, "BK1"), 10000);
+                PAtermApp.Until(() => IsLit(app, "IN3PB"), 10000);
+                PAtermApp.Until(() => IsLit(app, "BK1") && app.Text("PxLabel") == "10.000", MoveTimeout);
+                PAtermApp.Until(() => IsLit(app, "BK2") && !IsLit(app, "BK1"), 10000);
                 app.SetInputs(0);
-                PAtermApp.Until(() => !Lime(app, "IN3PB"), 10000);
+                PAtermApp.Until(() => !IsLit(app, "IN3PB"), 10000);
 
                 app.Do(() => app.Ctl<CheckBox>("InternalCB").Checked = true);
                 Assert.Contains("K31.1=000000\r", app.Ask("?90"));
@@ -294,7 +294,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job17_VirtualInputsReleaseMoveAndStop()
+        public void VirtualInputsReleaseMoveAndStop()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -307,23 +307,23 @@ namespace PAterm.Tests
                 Thread.Sleep(1500);   // nothing to await: the program waits at IN1
                 Assert.Equal(new[] { "実行中", "0.000" }, new[] { app.Text("BankStatus"), app.Text("PxLabel") });
                 app.Click("INP1Btn");
-                PAtermApp.Until(() => app.Text("PxLabel") == "10.000" && app.Text("BankStatus") == "停止中", Move);
+                PAtermApp.Until(() => app.Text("PxLabel") == "10.000" && app.Text("BankStatus") == "停止中", MoveTimeout);
 
                 app.Click("INP4Btn");   // point 1
                 app.Click("INP3Btn");
-                PAtermApp.Until(() => Px(app) < 8, Move);
+                PAtermApp.Until(() => Px(app) < 8, MoveTimeout);
                 app.Click("INP3Btn");   // again: stop
                 string[] ex = null;
                 PAtermApp.Until(() => (ex = app.Ask("?77").Split('=', ',', '\r'))[2] == "0" && ex[6] == "0", 10000);
                 Assert.InRange(double.Parse(ex[1]) / 500, 0.5, 8);
 
                 app.Click("INP3Btn");
-                PAtermApp.Until(() => app.Text("PxLabel") == "0.000" && app.Do(() => app.Ctl<Panel>("P1Panel").BackColor == Color.LightGreen), Move);
+                PAtermApp.Until(() => app.Text("PxLabel") == "0.000" && app.Do(() => app.Ctl<Panel>("P1Panel").BackColor == Color.LightGreen), MoveTimeout);
             }
         }
 
         [Fact]
-        public void Job18_ProgramPanelShowsAndHides()
+        public void ProgramPanelShowsAndHides()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -342,7 +342,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job19_ExitReenablesExternalInputsClosesAndEnds()
+        public void ExitReenablesExternalInputsClosesAndEnds()
         {
             using (PAtermApp app = new PAtermApp())
             {
@@ -369,7 +369,7 @@ namespace PAterm.Tests
         }
 
         [Fact]
-        public void Job19_SioFormCloseEndsProgram()
+        public void SioFormCloseEndsProgram()
         {
             using (PAtermApp app = new PAtermApp(connect: false))
             {

@@ -83,10 +83,10 @@ namespace PAterm.Tests
         string[] Table() { return app.Do(() => "PSA".SelectMany(c => Enumerable.Range(1, 7).Select(i => Ctl<TextBox>(c + "" + i + "TextBox").Text)).ToArray()); }
         Dictionary<string, string> K() { return app.Ask("?90").Split('\r').Where(l => l.Contains("=")).ToDictionary(l => l.Split('=')[0], l => l.Split('=')[1]); }
 
-        string File(string name, string text)
+        string CsvFile(string name, string text)
         {
             string path = Path.Combine(Directory.CreateDirectory(dir).FullName, name + ".csv");
-            System.IO.File.WriteAllText(path, text);
+            File.WriteAllText(path, text);
             return path;
         }
 
@@ -161,11 +161,11 @@ namespace PAterm.Tests
             string[] before = Table();
             for (int i = 0; i < cases.Length; i++)
             {
-                Assert.Equal(cases[i].Item2, Msg("FileMenuOpen_Click", File("psa" + i, cases[i].Item1), null, EventArgs.Empty));
+                Assert.Equal(cases[i].Item2, Msg("FileMenuOpen_Click", CsvFile("psa" + i, cases[i].Item1), null, EventArgs.Empty));
                 Assert.Equal(before, Table());
             }
             // The limits themselves are accepted and sent.
-            Assert.Equal("読み込みが成功しました。", Msg("FileMenuOpen_Click", File("limits", Psa("-100,0.1,2", "100,200,2000", ok, ok, ok, ok, ok)), null, EventArgs.Empty));
+            Assert.Equal("読み込みが成功しました。", Msg("FileMenuOpen_Click", CsvFile("limits", Psa("-100,0.1,2", "100,200,2000", ok, ok, ok, ok, ok)), null, EventArgs.Empty));
             Assert.Equal(new[] { "P1.1=-50000", "S1.1=5", "A1.1=1", "P2.1=50000", "S2.1=10000", "A2.1=1000" },
                 new[] { "P1", "S1", "A1", "P2", "S2", "A2" }.Select(Reg).ToArray());
         }
@@ -183,7 +183,7 @@ namespace PAterm.Tests
             };
             for (int i = 0; i < cases.Length; i++)
             {
-                Assert.Equal(cases[i].Item2, Msg("btnBankRead_Click", File("bank" + i, cases[i].Item1), null, EventArgs.Empty));
+                Assert.Equal(cases[i].Item2, Msg("btnBankRead_Click", CsvFile("bank" + i, cases[i].Item1), null, EventArgs.Empty));
                 Assert.Equal(before, Cells());
             }
         }
@@ -246,17 +246,17 @@ namespace PAterm.Tests
         public void MachineInfoFileWithoutTheConnectedTypeFailsConnectAndReset()
         {
             string file = Path.Combine(Path.GetDirectoryName(typeof(MainForm).Assembly.Location), "MachineInfo.txt");
-            byte[] shipped = System.IO.File.ReadAllBytes(file);
+            byte[] shipped = File.ReadAllBytes(file);
             try
             {
-                System.IO.File.WriteAllText(file, "VALDANIX-SliderPmt\r\n2,SLD-200,200,200,2000,500,1000,1500,2000,2500,3000,3500,1,30,0\r\n");
+                File.WriteAllText(file, "VALDANIX-SliderPmt\r\n2,SLD-200,200,200,2000,500,1000,1500,2000,2500,3000,3500,1,30,0\r\n");
                 Assert.False((bool)Quiet("SetMachinePmt"));         // factory reset, for the connected SLD-100
                 Assert.True((bool)Quiet("CheckMachineID"));         // then as connect does, for type 1
                 Assert.False((bool)Run("ReadMachineInfoFile"));
             }
             finally
             {
-                System.IO.File.WriteAllBytes(file, shipped);
+                File.WriteAllBytes(file, shipped);
                 Quiet("CheckMachineID");
                 Run("ReadMachineInfoFile");
             }
@@ -444,7 +444,7 @@ namespace PAterm.Tests
             Assert.Null(Leave("P5TextBox", "8.014"));
             Assert.Equal("P5.1=4007", Reg("P5"));
             string ok = "10,50,100";
-            Assert.Equal("読み込みが成功しました。", Msg("FileMenuOpen_Click", File("sent", Psa("2.002,2.3,100", ok, ok, ok, ok, ok, ok)), null, EventArgs.Empty));
+            Assert.Equal("読み込みが成功しました。", Msg("FileMenuOpen_Click", CsvFile("sent", Psa("2.002,2.3,100", ok, ok, ok, ok, ok, ok)), null, EventArgs.Empty));
             Assert.Equal("P1.1=1001 S1.1=115", Reg("P1") + " " + Reg("S1"));
         }
     }

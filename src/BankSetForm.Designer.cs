@@ -217,6 +217,7 @@ namespace PAterm
             // TimerBox
             // 
             this.TimerBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.TimerBox.Enabled = false;
             this.TimerBox.ForeColor = System.Drawing.Color.Black;
             this.TimerBox.FormattingEnabled = true;
             this.TimerBox.Items.AddRange(new object[] {

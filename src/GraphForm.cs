@@ -182,6 +182,13 @@ namespace PAterm
 			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
+				this.gp.Dispose();
+				this.gi.Dispose();
+				this.pictureBox.Image?.Dispose();
+				this.PenP.Dispose();
+				this.PenS.Dispose();
+				this.PenT.Dispose();
+				this.PenAxis.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -567,6 +574,10 @@ namespace PAterm
 				this.gi.DrawString("速度：200 mm/s/div", font, greenBrush, speedTextPos.X, speedTextPos.Y);
 			}
 			solidBrush.Dispose();
+			font.Dispose();
+			blackBrush.Dispose();
+			redBrush.Dispose();
+			greenBrush.Dispose();
 		}
 
 		private void PlotPST()

@@ -245,7 +245,7 @@ namespace PAterm
                 string strTB = Strings.StrConv(ATB[boxNo - 1].Text, VbStrConv.Narrow);
                 ATB[boxNo - 1].Text = strTB;
                 dat = double.Parse(ATB[boxNo - 1].Text);
-                dat = (int)(((dat + 0.5) / 2.0)) * 2;
+                dat = (int)(((dat + 1.0) / 2.0)) * 2;
                 ATB[boxNo - 1].Text = dat.ToString();
             }
             catch

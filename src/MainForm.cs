@@ -392,7 +392,7 @@ namespace PAterm
 
         public static void Application_ThreadException(Object sender, ThreadExceptionEventArgs e)
         {
-
+            MessageBox.Show(e.Exception.Message, "PA Term", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public static void Application_UnhandledException(Object sender, UnhandledExceptionEventArgs e)

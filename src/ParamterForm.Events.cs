@@ -305,7 +305,7 @@ namespace PAterm
         }
         private void OrgAccUD_ValueChanged(object sender, EventArgs e)
         {
-            this.OrgAccUD.Value = (decimal)((int)((this.OrgAccUD.Value + 0.5M) / 2M) * 2);
+            this.OrgAccUD.Value = (decimal)((int)((this.OrgAccUD.Value + 1M) / 2M) * 2);
         }
 
         private void ParamterForm_KeyPress(object sender, KeyPressEventArgs e)

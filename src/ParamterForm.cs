@@ -602,7 +602,7 @@ namespace PAterm
             }
             try
             {
-                decimal orgOffset = int.Parse(MK[48]) / 50;
+                decimal orgOffset = int.Parse(MK[48]) / 50M;
                 if (orgOffset < OrgOffset.Minimum || orgOffset > OrgOffset.Maximum)
                 {
                     if (orgOffset < OrgOffset.Minimum)
@@ -617,7 +617,7 @@ namespace PAterm
                     this.mainForm.SIO.WriteString("K48=" + MK[48] + "\r");
                     Thread.Sleep(10);
                 }
-                OrgOffset.Value = int.Parse(MK[48]) / 50;
+                OrgOffset.Value = int.Parse(MK[48]) / 50M;
             }
             catch
             {
@@ -691,7 +691,7 @@ namespace PAterm
             try
             {
                 LimitPlusUD.Maximum = Convert.ToDecimal(double.Parse(mainForm.MInfoForm.MaxStrokeLB.Text));
-                decimal limitPlus = int.Parse(MK[58]) / 5;
+                decimal limitPlus = int.Parse(MK[58]) / 5M;
                 if (limitPlus < LimitPlusUD.Minimum || limitPlus > LimitPlusUD.Maximum)
                 {
                     if (limitPlus < LimitPlusUD.Minimum)
@@ -706,7 +706,7 @@ namespace PAterm
                     this.mainForm.SIO.WriteString("K58=" + MK[58] + "\r");
                     Thread.Sleep(10);
                 }
-                LimitPlusUD.Value = int.Parse(MK[58]) / 5;
+                LimitPlusUD.Value = int.Parse(MK[58]) / 5M;
             }
             catch
             {
@@ -714,7 +714,7 @@ namespace PAterm
             try
             {
                 LimitMinusUD.Minimum = -Convert.ToDecimal(double.Parse(this.mainForm.MInfoForm.MaxStrokeLB.Text));
-                decimal limitMinus = int.Parse(MK[59]) / 5;
+                decimal limitMinus = int.Parse(MK[59]) / 5M;
                 if (limitMinus < LimitMinusUD.Minimum || limitMinus > LimitMinusUD.Maximum)
                 {
                     if (limitMinus < LimitMinusUD.Minimum)
@@ -729,7 +729,7 @@ namespace PAterm
                     this.mainForm.SIO.WriteString("K59=" + MK[59] + "\r");
                     Thread.Sleep(10);
                 }
-                LimitMinusUD.Value = int.Parse(MK[59]) / 5;
+                LimitMinusUD.Value = int.Parse(MK[59]) / 5M;
                 if (LimitMinusUD.Value == 0M)
                 {
                     MK[59] = "-1";

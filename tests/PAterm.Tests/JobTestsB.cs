@@ -19,13 +19,16 @@ namespace PAterm.Tests
         {
             app.Post(() => app.Call("BK" + n + "_Click", null, EventArgs.Empty));
             BankSetForm f = app.Dialog<BankSetForm>();
+            bool timerListOff = false;
             f.Invoke((Action)(() =>
             {
+                timerListOff = !PAtermApp.Get<ComboBox>(f, "TimerBox").Enabled;   // it opens with 位置番号 chosen
                 PAtermApp.Get<RadioButton>(f, radio).Checked = true;
                 PAtermApp.Get<ComboBox>(f, box).SelectedItem = item;
                 PAtermApp.Get<Button>(f, "OkBtn").PerformClick();
             }));
             PAtermApp.Until(() => app.Text("BK" + n) == item, 10000);
+            Assert.True(timerListOff);
         }
 
         static void SetT1(PAtermApp app, int value)

@@ -114,11 +114,11 @@ namespace PAterm.Tests
 
         [Theory]
         [InlineData("S3", "12.35", "12.4", 620, "200.04", 10000, "200.05", "0.04", "0.1～200の範囲の速度を入力してください。")]
-        [InlineData("A3", "5", "4", 2, "2001.4", 1000, "2001.5", "1.4", "2～2000の範囲の加速度を入力してください。")]
+        [InlineData("A3", "3.4", "4", 2, "2000.9", 1000, "2001", "0.9", "2～2000の範囲の加速度を入力してください。")]
         public void SpeedAndAccelerationBoxesRoundAndKeepTheMachineRange(string box, string typed, string shown, int sent,
             string limit, int limitSent, string over, string under, string msg)
         {
-            Assert.Null(Leave(box + "TextBox", typed));         // speed: 0.1 mm/s half up; acceleration: steps of 2
+            Assert.Null(Leave(box + "TextBox", typed));         // speed: 0.1 mm/s half up; acceleration: steps of 2, half up
             Assert.Equal(shown, app.Text(box + "TextBox"));
             Assert.Equal(box + ".1=" + sent, Reg(box));
             Assert.Null(Leave(box + "TextBox", limit));
@@ -365,10 +365,16 @@ namespace PAterm.Tests
                 save(() => pmt.LimitMinusUD.Value = 0);           // the reopened form keeps 10.20 mm for K56
                 k = K();
                 Assert.Equal(new[] { "-1", "51" }, new[] { k["K59.1"], k["K56.1"] });
+
+                app.Ask("K48=75\rK58=7\rK59=-3");                  // off the shown steps: kept, not truncated
+                Quiet("LoadParameterK");
+                save(() => { });
+                k = K();
+                Assert.Equal(new[] { "75", "7", "-3" }, new[] { k["K48.1"], k["K58.1"], k["K59.1"] });
             }
             finally
             {
-                app.Ask("K26=000000\rK27=000000\rK33=1111\rK34=3333\rK45=011\rK56=50\rK59=0");
+                app.Ask("K26=000000\rK27=000000\rK33=1111\rK34=3333\rK45=011\rK48=0\rK56=50\rK58=0\rK59=0");
                 Quiet("LoadParameterK");
                 Run("SetOutputBoxItem");
                 Run("SetInputBoxItem");

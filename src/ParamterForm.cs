@@ -729,7 +729,7 @@ namespace PAterm
                     this.mainForm.SIO.WriteString("K59=" + MK[59] + "\r");
                     Thread.Sleep(10);
                 }
-                LimitMinusUD.Value = int.Parse(MK[59]) / 5M;
+                LimitMinusUD.Value = MK[59] == "-1" ? 0M : int.Parse(MK[59]) / 5M;
                 if (LimitMinusUD.Value == 0M)
                 {
                     MK[59] = "-1";

@@ -365,6 +365,8 @@ namespace PAterm.Tests
                 save(() => pmt.LimitMinusUD.Value = 0);           // the reopened form keeps 10.20 mm for K56
                 k = K();
                 Assert.Equal(new[] { "-1", "51" }, new[] { k["K59.1"], k["K56.1"] });
+                save(() => pmt.LimitMinusUD.DownButton());        // the form's own -1 reads back as 0 mm
+                Assert.Equal("-5", K()["K59.1"]);
 
                 app.Ask("K48=75\rK58=7\rK59=-3");                  // off the shown steps: kept, not truncated
                 Quiet("LoadParameterK");

@@ -24,6 +24,9 @@ namespace PAterm.Tests
         {
             // Mono's X input method has crashed the test process in XCreateIC; PA Term needs no input method.
             Environment.SetEnvironmentVariable("MONO_WINFORMS_XIM_STYLE", "disabled");
+            // PA Term's file dialogs start on the desktop folder, which Windows always has. Where it is missing, Mono's dialog
+            // (once the folder it remembers in ~/.mono is gone) opens on it and answers 保存/開く with a message box.
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", Path.GetTempPath());
         }
 
         public readonly string Port;
